@@ -35,7 +35,7 @@ namespace FaceManager.PropertyLoad
             {
                 if (!skinInfo.SkinImages.ContainsKey(pictureNameNode.InnerText))
                 {
-                    orginImage = Image.FromFile(skinInfo.Directory + "\\" + pictureNameNode.InnerText);
+                    orginImage = Image.FromFile(System.IO.Path.Combine(skinInfo.Directory, pictureNameNode.InnerText));
                     skinInfo.SkinImages.Add(pictureNameNode.InnerText, orginImage);
                 }
             }
