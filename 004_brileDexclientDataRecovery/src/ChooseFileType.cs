@@ -115,7 +115,7 @@ namespace brileDex.client.DataRecovery
                             // The state is set to Checked before unchecking, so
                             // SetTreeNodeCheckBoxChecked has a change to apply to the node.
                             FilterFile_TreeView.SetNodeSatate(node, CheckBoxState.Checked);
-                            FilterFile_TreeView.SetTreeNodeCheckBoxChecked(node, CheckBoxState.Unchecked);
+                            FilterFile_TreeView.SetTreeNodeCheckBoxChecked(node, CheckBoxState.UnChecked);
                             break;
                         }
                     }
@@ -266,7 +266,7 @@ namespace brileDex.client.DataRecovery
         {
             foreach (TreeNode tn in this.FilterFile_TreeView.Nodes)
             {
-                FilterFile_TreeView.SetTreeNodeCheckBoxChecked(tn, CheckBoxState.Unchecked);
+                FilterFile_TreeView.SetTreeNodeCheckBoxChecked(tn, CheckBoxState.UnChecked);
             }
         }
         private bool isClickBox = false;

@@ -355,7 +355,7 @@ namespace brileDex.client.DataRecovery
             }
             if (!ParamLists.checkSearchFileIsFinished)
                 return;
-            if (e.State == CheckBoxState.Intermediate)
+            if (e.State == CheckBoxState.UNDIFINETD)
                 return;
 
             // Colons, backslashes and spaces are stripped to match how FILESVISPATH is stored, for
@@ -588,7 +588,7 @@ namespace brileDex.client.DataRecovery
 
             // Intermediate states come from partially checked children and are not applied to
             // rows.
-            if (e.State == CheckBoxState.Intermediate)
+            if (e.State == CheckBoxState.UNDIFINETD)
                 return;
             if (e.Node.Parent != null)
             {

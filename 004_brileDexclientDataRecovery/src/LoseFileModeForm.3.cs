@@ -39,7 +39,7 @@ namespace brileDex.client.DataRecovery
                 // pushed further up the tree.
                 if (node.Parent.Nodes.Count == 1)
                 {
-                    FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
+                    FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     SetParentandBrotherNodeState(node.Parent);
                 }
                 else
@@ -57,7 +57,7 @@ namespace brileDex.client.DataRecovery
                     // higher ancestors.
                     if (count == node.Parent.Nodes.Count || count == 0)
                     {
-                        FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
+                        FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     else
                     {
@@ -534,14 +534,14 @@ namespace brileDex.client.DataRecovery
                 if (FileType_Tree.Visible)
                 {
                     FileType_Tree.SelectedNode.Checked = IsCheck;
-                    FileType_Tree.SetNodeState(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
-                    FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
+                    FileType_Tree.SetNodeSatate(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 else
                 {
-                    Path_Tree.SetNodeState(Path_Tree.SelectedNode, !CheckFile ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
+                    Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, !CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     Path_Tree.SelectedNode.Checked = IsCheck;
-                    Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.CHECKED : CheckBoxState.UNCHECKED);
+                    Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 return;
             }
@@ -589,12 +589,12 @@ namespace brileDex.client.DataRecovery
                     if (FileType_Tree.Visible)
                     {
                         FileType_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
-                        FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.CHECKED);
+                        FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.Checked);
                     }
                     else
                     {
                         Path_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
-                        Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.CHECKED);
+                        Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.Checked);
                     }
                 }
                 else if (Count == 0)
@@ -602,12 +602,12 @@ namespace brileDex.client.DataRecovery
                     if (FileType_Tree.Visible)
                     {
                         FileType_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
-                        FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.UNCHECKED);
+                        FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.UnChecked);
                     }
                     else
                     {
                         Path_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
-                        Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.UNCHECKED);
+                        Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.UnChecked);
                     }
                 }
                 else
