@@ -12,4 +12,10 @@ test)
     sed -n 's/.*total="\([0-9]*\)" passed="\([0-9]*\)" failed="\([0-9]*\)".*/\2 passed, \3 failed/p' bin/TestResult.xml | head -1
     exit $status
     ;;
+start)
+    export PATH="$PWD/stubs:$PATH"
+    cd bin
+    if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono brileDex.client.DataRecovery.exe; fi
+    exec mono brileDex.client.DataRecovery.exe
+    ;;
 esac

@@ -9,7 +9,7 @@ using CustControls;
 using PublicUntility;
 using FaceManager;
 using ProjectInfoManager;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using System.Runtime.InteropServices;
 using UserSettingInfoManager;
 
@@ -74,17 +74,17 @@ namespace brileDex.client.DataRecovery
 
             // NONE means backup mode. The file-type filter does not apply here, so its button is
             // disabled.
-            if (SearchType == SeachMode_Enum.NONE)
+            if (SearchType == SeachMode_Enum.ITUNES_MODE)
             {
                 FilterFile_Button.Enabled = false;
-                int nCount = NativeMethods.dradalorSoftITRCBackUpCount();
+                int nCount = NativeMethods.evreTixITRCBackUpCount();
                
                 StringBuilder strBack = null;
                 for (int i = 0; i < nCount; i++)
                 {
                     diskTreeText = new StringBuilder();
                     IntPtr ip = IntPtr.Zero;
-                    nret = NativeMethods.dradalorSoftITRCGetBackupDeviceByIndex(i, ref ip);
+                    nret = NativeMethods.evreTixITRCGetBackupDeviceByIndex(i, ref ip);
                     try
                     {
                         // The struct is read from the pointer the native call filled. If the call
@@ -140,7 +140,7 @@ namespace brileDex.client.DataRecovery
                  
                     int nDiskNum = 0;
                     int nPartitionCount = 0;
-                    if (SearchType == SeachMode_Enum.Disk)
+                    if (SearchType == SeachMode_Enum.RAW_MODE)
                     {
                         nDiskNum = NativeMethods.doremisDrcoverySearchDisk();
                         for (int k = 0; k < nDiskNum; k++)
@@ -153,8 +153,8 @@ namespace brileDex.client.DataRecovery
                                 nret = NativeMethods.doremisDrcoveryGetDiskPartInfo(ref ip, i, k);
                                 Recoverty_Disk_Partition_Info info = (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(ip, typeof(Recoverty_Disk_Partition_Info));
 
-                                string diskInfoStr = ParamLists.GetDisksizeString(info.partTotalSize);
-                                string partitionInfoStr = ParamLists.GetFileSizeString(info.partFreeSize);
+                                string diskInfoStr = ParamLists.GetDisksizeString((long)info.partTotalSize);
+                                string partitionInfoStr = ParamLists.GetFileSizeString((long)info.partFreeSize);
                                 diskTreeText.Append(info.partName);
                                 diskTreeText.Append("[");
                                 diskTreeText.Append(info.fsName);
@@ -173,7 +173,7 @@ namespace brileDex.client.DataRecovery
                             }
                         }
                     }
-                    else if (SearchType == SeachMode_Enum.Volume)
+                    else if (SearchType == SeachMode_Enum.BASE_MODE)
                     {
                         nDiskNum = NativeMethods.doremisDrcoverySearchDisk();
                         // Volume mode only lists partitions of disk index 0. The count from
@@ -186,8 +186,8 @@ namespace brileDex.client.DataRecovery
                             nret = NativeMethods.doremisDrcoveryGetDiskPartInfo(ref ip, i, 0);
                             Recoverty_Disk_Partition_Info info = (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(ip, typeof(Recoverty_Disk_Partition_Info));
 
-                            string diskInfoStr = ParamLists.GetDisksizeString(info.partTotalSize);
-                            string partitionInfoStr = ParamLists.GetFileSizeString(info.partFreeSize);
+                            string diskInfoStr = ParamLists.GetDisksizeString((long)info.partTotalSize);
+                            string partitionInfoStr = ParamLists.GetFileSizeString((long)info.partFreeSize);
                             // Remove(2) keeps only the first two characters, for example "C:" from
                             // a longer name. This throws if partName is shorter than two
                             // characters, and the catch below then stops the whole listing.
@@ -266,11 +266,11 @@ namespace brileDex.client.DataRecovery
 
             int nret = -1;
 
-            if (SearchType == SeachMode_Enum.NONE)
+            if (SearchType == SeachMode_Enum.ITUNES_MODE)
             {
                 // The return code of the backup scan is not checked. The iTunes_Data form always
                 // opens.
-                nret = NativeMethods.dradalorSoftITRCScanBackupDeviceByIndex(diskPartIndex);
+                nret = NativeMethods.evreTixITRCScanBackupDeviceByIndex(diskPartIndex);
             
               
                 iTunes_Data itunesForm=new iTunes_Data();

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using CustControls;
 using PublicUntility;
 using dradalor.Controls;
-using brileDex.client.BackupManager;
 using FaceOption = FaceManager.FaceOption;
 using TriStateTreeView;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 
 namespace brileDex.client.DataRecovery
 {

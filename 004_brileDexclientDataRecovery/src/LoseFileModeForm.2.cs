@@ -1,6 +1,4 @@
 using CustControls;
-using dradalor.Controls.Component;
-using Entity;
 using brileDex.client.DataRecovery.Properties;
 using PublicUntility;
 using System;
@@ -186,7 +184,7 @@ namespace brileDex.client.DataRecovery
 
                     // searchType, not the current visibility, decides which grid is shown and
                     // filled here.
-                    if (searchType == SeachMode_Enum.Base)
+                    if (searchType == SeachMode_Enum.BASE_MODE)
                     {
                         this.BaseMode_View.Visible = true;
                         this.RAWMode_View.Visible = false;
@@ -513,7 +511,7 @@ namespace brileDex.client.DataRecovery
                 // id. A child node updates only rows of its own id.
                 if (FileType_Tree.SelectedNode.Parent == null)
                 {
-                    if (searchType == SeachMode_Enum.Base)
+                    if (searchType == SeachMode_Enum.BASE_MODE)
                     {
                         foreach (TreeNode VARIABLE in FileType_Tree.SelectedNode.Nodes)
                         {
@@ -548,7 +546,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    if (searchType == SeachMode_Enum.Base)
+                    if (searchType == SeachMode_Enum.BASE_MODE)
                     {
                         foreach (DataRow rWithFileInfo in strBaser)
                         {
@@ -602,7 +600,7 @@ namespace brileDex.client.DataRecovery
 
 
             DataRow drFileInfoList = null;
-            if (searchType == SeachMode_Enum.Base)
+            if (searchType == SeachMode_Enum.BASE_MODE)
             {
                 if (e.Node.Nodes.Count > 0)
                 {

@@ -14,15 +14,11 @@ using ProjectInfoManager;
 using FaceManager;
 using UserSettingInfoManager;
 using System.Data;
-using ffPlayerInterface;
 using System.IO;  
 using System.Runtime.InteropServices;
 using PublicUntility;
-using PublicUntility.Font;
-using brileDex.client.ResumeDataRecovery;
 using System.Drawing;
 using System.Windows.Forms;
-using MediaInfoTest;
 #endregion
 
 namespace brileDex.client.DataRecovery
@@ -70,13 +66,13 @@ namespace brileDex.client.DataRecovery
         private void timer1_Tick(object sender, EventArgs e)
         {
             ParamLists.progressValue = (int)ffPlayer.NativeMethods.doremisDrcoveryGetProgressValue();
-            if (searchType == SeachMode_Enum.BASE)
+            if (searchType == SeachMode_Enum.BASE_MODE)
             {
                 // Base mode reports remaining time in VIDEO_TIME_BASE units, so it is divided down
                 // before formatting. Raw mode passes its value to returnFullTimes without scaling.
                 ParamLists.Second_Left = ParamLists.returnFullTimes((int)(ffPlayer.NativeMethods.doremisDrcoveryGetRemainingTime() / ffPlayer.NativeConstants.VIDEO_TIME_BASE));
             }
-            else if (searchType == SeachMode_Enum.RAW)
+            else if (searchType == SeachMode_Enum.RAW_MODE)
             {
                 ParamLists.Second_Left = ParamLists.returnFullTimes((int)ffPlayer.NativeMethods.doremisDrcoveryGetRemainingTime());
             }
@@ -472,7 +468,7 @@ namespace brileDex.client.DataRecovery
                     }
                     ShowSoft_PicBox.BringToFront();
                     dataViewSort.Sort = sortStr;
-                    if (searchType == SeachMode_Enum.BASE)
+                    if (searchType == SeachMode_Enum.BASE_MODE)
                     {
                         BaseMode_View.DataSource = dataViewSort;
                     }
@@ -511,7 +507,7 @@ namespace brileDex.client.DataRecovery
 
             bool CheckFile = false;
 
-            if (searchType == SeachMode_Enum.BASE)
+            if (searchType == SeachMode_Enum.BASE_MODE)
             {
                 if (Path_Tree.Visible)
                 {
@@ -560,7 +556,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    if (searchType == SeachMode_Enum.BASE)
+                    if (searchType == SeachMode_Enum.BASE_MODE)
                     {
                         foreach (DataGridViewRow row in dgv.Rows)
                         {

@@ -391,7 +391,7 @@ namespace brileDex.client.DataRecovery
                 // PubNodeTag keeps its previous value.
                 if (GroupName == "")
                 {
-                    MsgBox.Show("Information", "\r\n\r\n\r\n\r\nGet Type Error.", MsgBoxButtons.OK);
+                    MsgBox.Show("Information", "\r\n\r\n\r\n\r\nGet Type Error.", 8);
                     return;
                 }
 
@@ -633,7 +633,7 @@ namespace brileDex.client.DataRecovery
         {
             if (!isClickBox)
             {
-                if (MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nDo you want to quit the program?", MsgBoxButtons.OK | MsgBoxButtons.Cancel))
+                if (MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nDo you want to quit the program?", 9))
                 {
                     Environment.Exit(0);
                 }

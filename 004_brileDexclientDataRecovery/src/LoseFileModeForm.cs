@@ -107,7 +107,7 @@ namespace brileDex.client.DataRecovery
 			// Each mode builds its own table. RAW mode also keeps an empty clone taken before the
 			// primary key is set, so the clone has the same columns but no key.
 			listSource = new Dictionary<string, List<DataRow>>();
-			if (searchType == SeachMode_Enum.BaseMode)
+			if (searchType == SeachMode_Enum.BASE_MODE)
 			{
 				btUnrecovery = Resources.UnRecovery;
 				btCanReCovery = Resources.CanRecovery;
@@ -159,7 +159,7 @@ namespace brileDex.client.DataRecovery
 				BaseMode_View.Visible = true;
 				RAWMode_View.VirtualMode = false;
 			}
-			else if (searchType == SeachMode_Enum.RAWMode)
+			else if (searchType == SeachMode_Enum.RAW_MODE)
 			{
 				DataColumn dataColumn18 = new DataColumn("FILEINDEX", typeof(ulong));
 				DataColumn dataColumn19 = new DataColumn("CHECK", Type.GetType("System.Boolean"));
@@ -220,13 +220,13 @@ namespace brileDex.client.DataRecovery
 			// Only the timer for the active mode is started; the other mode's table was never
 			// built in the Load handler.
 			ShowTopPanelInfo_Tick.Start();
-			if (searchType == SeachMode_Enum.BaseMode)
+			if (searchType == SeachMode_Enum.BASE_MODE)
 			{
 				BaseMode_Tick.Enabled = true;
 				BaseMode_Tick.Start();
 				BaseMode_View.Columns[0].ReadOnly = true;
 			}
-			else if (searchType == SeachMode_Enum.RAWMode)
+			else if (searchType == SeachMode_Enum.RAW_MODE)
 			{
 				RAWMode_View.Columns[0].ReadOnly = true;
 				RawMode_Tick.Enabled = true;
@@ -447,7 +447,7 @@ namespace brileDex.client.DataRecovery
 			Resume_Button.Visible = false;
 			Resume_Label.Visible = false;
 			ShowTopPanelInfo_Tick.Enabled = true;
-			if (searchType == SeachMode_Enum.BaseMode)
+			if (searchType == SeachMode_Enum.BASE_MODE)
 			{
 				BaseMode_Tick.Enabled = true;
 			}
@@ -566,7 +566,7 @@ namespace brileDex.client.DataRecovery
 				// Base mode uses either the path flag or the file-type flag, depending on which
 				// tree is showing, because each tree keeps its own check state in a separate
 				// column.
-				if (searchType == SeachMode_Enum.BaseMode)
+				if (searchType == SeachMode_Enum.BASE_MODE)
 				{
 					if (Path_Tree.Visible)
 					{

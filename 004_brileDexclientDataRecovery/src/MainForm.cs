@@ -7,7 +7,7 @@ using System.IO;
 using System.Resources;
 using dradalor.Controls;
 using PublicUntility;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using CustControls;
 using ProjectInfoManager;
 using UserSettingInfoManager;
@@ -87,7 +87,7 @@ namespace brileDex.client.DataRecovery
 
         private void Base_Button_Click(object sender, EventArgs e)
         {
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.RecovertByPath);
+            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.BASE_MODE);
             frmchoosed.objMainForm = this;
             ParamLists.ProjectFilePath = "";
             ParamLists.isSeacrchAllFileType = true;
@@ -97,7 +97,7 @@ namespace brileDex.client.DataRecovery
 
         private void Row_Button_Click(object sender, EventArgs e)
         {
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.FullScan);
+            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.RAW_MODE);
             frmchoosed.objMainForm = this;
             ParamLists.ProjectFilePath = "";
             ParamLists.isSeacrchAllFileType = true;
@@ -110,7 +110,7 @@ namespace brileDex.client.DataRecovery
             if (ParamLists.DicCheckFilterNode.Count > 0)
                 ParamLists.DicCheckFilterNode.Clear();
 
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.RemovableMedia);
+            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.ITUNES_MODE);
             frmchoosed.objMainForm = this;
             ParamLists.isSeacrchAllFileType = true;
             ParamLists.ProjectFilePath = "";
@@ -190,7 +190,7 @@ namespace brileDex.client.DataRecovery
                 MiddleForms.losefileForm.objForm = this;
                 if (result == 99)
                 {
-                    MiddleForms.losefileForm.searchType = SeachMode_Enum.RecovertByPath;
+                    MiddleForms.losefileForm.searchType = SeachMode_Enum.BASE_MODE;
                     MiddleForms.losefileForm.objChooseDrive = chosefrmB;
 
                     int iCount = NativeMethods.doremisDrcoveryGetDiskPartCount(0);
@@ -211,7 +211,7 @@ namespace brileDex.client.DataRecovery
                 else
                 {
                     MiddleForms.losefileForm = new LoseFileModeForm();
-                    MiddleForms.losefileForm.searchType = SeachMode_Enum.FullScan;
+                    MiddleForms.losefileForm.searchType = SeachMode_Enum.RAW_MODE;
                     MiddleForms.losefileForm.objChooseDrive = chosefrmB;
                     int adiscount = NativeMethods.doremisDrcoverySearchDisk();
                     for (int i = 0; i < adiscount; i++)

@@ -1,4 +1,3 @@
-using PublicUntility.structs;
 using System;
 
 namespace brileDex.client.DataRecovery

@@ -1,9 +1,10 @@
 using CustControls;
 using dradalor.Controls;
+using ImageButton = dradalor.Controls.ImageButton;
 using FaceManager;
 using brileDex.client.DataRecovery.Properties;
 using PublicUntility;
-using PublicUntility.ffPlayer;
+using static PublicUntility.ffPlayer;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -240,7 +241,7 @@ namespace brileDex.client.DataRecovery
 					this.FileCount = 0.0;
 					this.fileTotalCount = this.rows.Length;
 					string savePath = "";
-					if (this.searchMode == SeachMode_Enum.OldMode)
+					if (this.searchMode == SeachMode_Enum.BASE_MODE)
 					{
 						foreach (DataRow row in this.rows)
 						{

@@ -5,6 +5,7 @@ using System.Web.Security;
 using System.Windows.Forms;
 using CustControls;
 using dradalor.Controls;
+using ImageButton = dradalor.Controls.ImageButton;
 using FaceManager;
 using UserSettingInfoManager;
 using PublicUntility;
