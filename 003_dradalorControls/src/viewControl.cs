@@ -38,25 +38,31 @@ namespace dradalor.Controls
             }
         }
 
-        protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
-        {
-            base.OnRowPrePaint(e);
-            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-            bool secondary = SecondaryLength > 0 && e.RowIndex % SecondaryLength == SecondaryLength - 1;
-            Rectangle bounds = new Rectangle(e.RowBounds.X + RowHeadersWidth * (RowHeadersVisible ? 1 : 0), e.RowBounds.Y, e.RowBounds.Width, e.RowBounds.Height);
-            FillGradient(e.Graphics, bounds, selected ? SelectedRowColor1 : secondary ? SecondaryRowColor1 : PrimaryRowcolor1, selected ? SelectedRowColor2 : secondary ? SecondaryRowColor2 : PrimaryRowcolor2);
-            e.PaintParts &= ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
-        }
-
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
-            if (e.RowIndex == -1 && !e.Handled)
+            if (e.Handled || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            if (e.RowIndex == -1)
             {
                 FillGradient(e.Graphics, e.CellBounds, ColumnHeaderColor1, ColumnHeaderColor2);
-                e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
-                e.Handled = true;
             }
+            else if ((e.State & DataGridViewElementStates.Selected) != 0)
+            {
+                FillGradient(e.Graphics, e.CellBounds, SelectedRowColor1, SelectedRowColor2);
+            }
+            else if (SecondaryLength > 0 && e.RowIndex % SecondaryLength == SecondaryLength - 1)
+            {
+                FillGradient(e.Graphics, e.CellBounds, SecondaryRowColor1, SecondaryRowColor2);
+            }
+            else
+            {
+                FillGradient(e.Graphics, e.CellBounds, PrimaryRowcolor1, PrimaryRowcolor2);
+            }
+            e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground));
+            e.Handled = true;
         }
     }
 }

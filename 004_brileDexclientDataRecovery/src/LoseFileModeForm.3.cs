@@ -120,10 +120,9 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    // Passing 0 would start BalanceItemInfo at key 0, which is not in the
-                    // dictionary because keys start at 1. The timer is not re-enabled on this
-                    // path, so the remaining items are loaded only once.
-                    BalanceItemInfo(itemInfoIndex == 0 ? 1 : itemInfoIndex);
+                    // Starts after the last item already loaded; keys start at 1. The timer is not
+                    // re-enabled on this path, so the remaining items are loaded only once.
+                    BalanceItemInfo(itemInfoIndex + 1);
                 }
             }
             catch
@@ -147,7 +146,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    BalanceItemInfoByRawMode(itemInfoIndex == 0 ? 1 : itemInfoIndex);
+                    BalanceItemInfoByRawMode(itemInfoIndex + 1);
                 }
             }
             catch
@@ -361,6 +360,7 @@ namespace brileDex.client.DataRecovery
                         MemoryStream memoryStream_2 = new MemoryStream(pic);
                         MyImage = Image.FromStream(memoryStream_2);
                         ShowPicture_panel.Visible = true;
+                        ShowPic_PicBox.Visible = true;
                         richTextBox1.Visible = false;
                         ShowPic_Panel.Visible = false;
                         ShowPicture_panel.Dock = DockStyle.Fill;
@@ -665,9 +665,8 @@ namespace brileDex.client.DataRecovery
                 {
                     #region 显示
                     int SearchFileCount = fileCount;
-                    // Reads entries up to Count1, which is the count from the previous pass, not
-                    // Count2. Each batch therefore lags one poll behind the native search count.
-                    while (fileCount < (int)Count1)
+                    // Reads every entry the native search has reported so far, up to Count2.
+                    while (fileCount < (int)Count2)
                     {
                         ptr = IntPtr.Zero;
                         ffPlayer.NativeMethods.doremisDrcoveryGetSearchIndexdata(ref ptr, (ulong)fileCount);
@@ -680,7 +679,7 @@ namespace brileDex.client.DataRecovery
                         {
                             ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(debug.extension);
 
-                            ParamLists.FileCount = fileCount;
+                            ParamLists.FileCount = fileCount + 1;
                             ParamLists.DicfileItem1.Add(fileCount, debug);
                             fileCount++;
                         }
@@ -817,10 +816,8 @@ namespace brileDex.client.DataRecovery
         private void BalanceItemInfo(object o)
         {
             int index = (int)o;
-            // The loop reads key index + 1 after incrementing. On the final pass that key is one
-            // past the last entry, so this loop relies on that lookup behaving as the shown code
-            // implies.
-            while (index < ParamLists.DicfileItem1.Count)
+            // Loads every remaining key, up to and including the last one.
+            while (index <= ParamLists.DicfileItem1.Count)
             {
                 int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicfileItem1[index].extension);
                 fileTypeNodes.Clear();
@@ -829,25 +826,26 @@ namespace brileDex.client.DataRecovery
                 LoadTreeNode(ParamLists.DicfileItem1[index], index, ParentType);
                 AddTreeNodeByFile();
 
-                index++;
                 itemInfoIndex = index;
                 itemInfoSize += ParamLists.DicfileItem1[index].file_Size;
+                index++;
             }
             GetFileFinished();
         }
         private void BalanceItemInfoByRawMode(object o)
         {
             int index = (int)o;
-            while (index < ParamLists.DicfileItem1.Count)
+            while (index <= ParamLists.DicfileItem1.Count)
             {
                 int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicfileItem1[index].extension);
+                fileTypeNodes.Clear();
                 filePathNodes.Clear();
                 SetFileTypeTreeNode(ParentType, ParamLists.DicfileItem1[index].extension.ToLower());
                 GetGridViewDataSourceByRawMode(ParamLists.DicfileItem1[index], index, PubNodeTag, ParentType);
                 AddTreeNodeByFile();
-                index++;
                 itemInfoIndex = index;
                 itemInfoSize += ParamLists.DicfileItem1[index].file_Size;
+                index++;
             }
             GetFileFinished();
         }

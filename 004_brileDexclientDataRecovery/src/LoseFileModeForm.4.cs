@@ -95,9 +95,8 @@ namespace brileDex.client.DataRecovery
                 if (!isCreateLoseFolderChildPath)
                 {
                     fileRootChildNode = new TreeNode();
-                    // This child's Name is the root text itself, not the "\Incomplete Path" name
-                    // that the else branch looks up.
-                    fileRootChildNode.Name = FindNode[0].Text.ToString();
+                    // Named as the else branch looks it up for the next incomplete path.
+                    fileRootChildNode.Name = fileRootNode.Name + "\\Incomplete Path";
                     fileRootChildNode.Text = "Incomplete Path";
                     fileRootChildNode.Tag = "";
                     filePathNodes.Add(fileRootNode.Nodes, fileRootChildNode);
