@@ -43,14 +43,20 @@ namespace DataRecovery.Tests
             return timer;
         }
 
+        private static Timer answerer;
+
         /// <summary>
-        /// Answers every message dialog shown while it runs with answer ("Yes", "No" or
+        /// Answers every message dialog shown from now on, until the next call, with answer ("Yes", "No" or
         /// "Cancel"), and returns the bodies it saw.
         /// </summary>
         public static List<string> AnswerMessages(string answer)
         {
             List<string> bodies = new List<string>();
-            Every(delegate
+            if (answerer != null)
+            {
+                answerer.Dispose();
+            }
+            answerer = Every(delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
@@ -58,13 +64,45 @@ namespace DataRecovery.Tests
                     if (message != null && message.Visible && !message.IsDisposed)
                     {
                         bodies.Add(message.MessageBody.Trim());
-                        TestUtil.Field<dradalor.Controls.ImageButton>(message, answer + "_Button").PerformClick();
+                        dradalor.Controls.ImageButton button = TestUtil.Field<dradalor.Controls.ImageButton>(message, answer + "_Button");
+                        message.BeginInvoke((MethodInvoker)button.PerformClick);
                         return false;
                     }
                 }
                 return false;
             });
             return bodies;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with path, as a user types it and presses Open or Save.
+        /// </summary>
+        public static void AnswerFileDialog(string path)
+        {
+            Every(delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "DialogForm" && form.Visible)
+                    {
+                        List<Control> controls = new List<Control>();
+                        Collect(form, controls);
+                        controls.Find(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        ((Button)controls.Find(c => c is Button && (c.Text.Contains("Open") || c.Text.Contains("Save")))).PerformClick();
+                        return true;
+                    }
+                }
+                return false;
+            });
+        }
+
+        private static void Collect(Control parent, List<Control> controls)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                controls.Add(child);
+                Collect(child, controls);
+            }
         }
     }
 }

@@ -660,6 +660,9 @@ namespace brileDex.client.DataRecovery
             IntPtr ptr = IntPtr.Zero;
             while (CanLoop)
             {
+                // The status is read before the count, so a search that ends after this read still
+                // has its last entries read on the next pass.
+                int status = ffPlayer.NativeMethods.doremisDrcoveryGetStatus();
                 Count2 = ffPlayer.NativeMethods.doremisDrcoveryCurrentSearchCount();
                 if (Count2 > Count1)
                 {
@@ -699,7 +702,7 @@ namespace brileDex.client.DataRecovery
                     #endregion
                 }
                 // 跳出循环
-                if (ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2 && itemInfoIndex >= ParamLists.DicfileItem1.Count - 1000)
+                if (status == 2 && itemInfoIndex >= ParamLists.DicfileItem1.Count - 1000)
                 {
                     if (itemInfoIndex >= ParamLists.DicfileItem1.Count)
                     {
