@@ -365,7 +365,7 @@ namespace brileDex.client.DataRecovery
 									Directory.CreateDirectory(ParamLists.RecoveryPath + "\\Recovery Image");
 								}
 								List<PicGroupItem> pictures = (List<PicGroupItem>)this.DataList[i];
-								int duplicateIndex = 1;
+								int duplicateIndex = 2;
 								for (int j = 0; j < pictures.Count; j++)
 								{
 									try
@@ -380,11 +380,11 @@ namespace brileDex.client.DataRecovery
 											// that picture is reported and skipped.
 											string fileName = ParamLists.dealWithPath(picture.ImageName).Insert(picture.ImageName.LastIndexOf('.'), "(" + duplicateIndex + ")");
 											duplicateIndex++;
-											image.Save(exportPath + "\\Recovery Image\\" + fileName);
+											image.Save((exportPath + "\\Recovery Image\\" + fileName).Replace('\\', Path.DirectorySeparatorChar));
 										}
 										else
 										{
-											image.Save(exportPath + "\\Recovery Image\\" + ParamLists.dealWithPath(picture.ImageName));
+											image.Save((exportPath + "\\Recovery Image\\" + ParamLists.dealWithPath(picture.ImageName)).Replace('\\', Path.DirectorySeparatorChar));
 										}
 										this.FileCount += 1.0;
 										this.FileFactCount++;

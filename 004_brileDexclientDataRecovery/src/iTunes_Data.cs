@@ -135,8 +135,8 @@ namespace brileDex.client.DataRecovery
                 DicmImageList item = (DicmImageList)Marshal.PtrToStructure(ptr, typeof(DicmImageList));
                 BackupFileNode file = (BackupFileNode)Marshal.PtrToStructure(item.PtrBackupFileNode, typeof(BackupFileNode));
                 PicGroupItem picture = new PicGroupItem();
-                picture.ImageName = Path.GetFileName(file.Name.Replace('\\', '/'));
-                picture.FilePath = BackUpDevicePath + "\\" + file.Name;
+                picture.ImageName = Path.GetFileName(file.Name);
+                picture.FilePath = Path.Combine(BackUpDevicePath, file.Name);
                 Pictures.Add(picture);
                 dtPictures.Rows.Add(picture.ImageName, ParamLists.GetFileSizeString((long)file.FileLength));
                 ptr = item.NextDicmImageList;
