@@ -293,7 +293,7 @@ namespace brileDex.client.DataRecovery
 									"\\",
 									row["FILETYPENAME"]
 								});
-								if (!Directory.Exists(row["FILETYPENAME"].ToString()))
+								if (!Directory.Exists(savePath))
 								{
 									Directory.CreateDirectory(savePath);
 								}
