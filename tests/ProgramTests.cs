@@ -82,6 +82,28 @@ namespace DataRecovery.Tests
         }
 
         [Test]
+        public void MenuLinksOpenInTheBrowserAndAboutShowsTheVersion()
+        {
+            ProgramUtil.LoadSettings();
+            string log = Path.Combine(TestUtil.NewFolder(), "stubs.log");
+            Environment.SetEnvironmentVariable("DATARECOVERY_STUB_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            using (MainForm main = new MainForm())
+            {
+                TestUtil.Call(main, "Help_MenuItem_Click", null, EventArgs.Empty);
+                ScanUtil.WaitFor(() => File.Exists(log));
+                TestUtil.Call(main, "Homepage_MenuItem_Click", null, EventArgs.Empty);
+                ScanUtil.WaitFor(() => File.ReadAllLines(log).Length == 2);
+            }
+            CollectionAssert.AreEqual(new[] { "Iexplore.exe https://www.brileDex.example/help.html", "Iexplore.exe https://www.brileDex.example/data-recovery.html" }, File.ReadAllLines(log));
+            using (About about = new About())
+            {
+                Assert.AreEqual("Version 1.0.5", TestUtil.Field<Control>(about, "Verson_Label").Text);
+                Assert.AreEqual("Build 12/12/2013", TestUtil.Field<Control>(about, "BuildDate_Label").Text);
+            }
+        }
+
+        [Test]
         public void UpdateCheckComparesTheDescribedVersion()
         {
             ProgramUtil.LoadSettings();

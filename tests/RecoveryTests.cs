@@ -74,9 +74,6 @@ namespace DataRecovery.Tests
             ClickCheckBox(form.Path_Tree, form.Path_Tree.Nodes[0].Nodes["C:\\Photos"]);
             DataRow[] rows = ScanUtil.Files(form).Select("FILEISPATH = '" + bool.TrueString + "'");
             string folder = TestUtil.NewFolder();
-            string log = Path.Combine(folder, "stubs.log");
-            Environment.SetEnvironmentVariable("DATARECOVERY_STUB_LOG", log);
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine("..", "stubs")) + ":" + Environment.GetEnvironmentVariable("PATH"));
             List<string> messages = Recover(form, rows, folder);
 
             string c = Path.Combine(disks, "disk0", "C");
