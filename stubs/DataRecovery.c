@@ -81,6 +81,11 @@ static const struct { const char *extension; int group; const char *description;
 };
 #define TYPE_COUNT ((int)(sizeof(types) / sizeof(types[0])))
 
+/* Which types a search reports (set through SetSupportFileFilter); with any type turned off,
+   files of unknown types are left out too. */
+static int typeEnabled[TYPE_COUNT];
+static int filtered;
+
 static char disks[MAX_DISKS][4096];
 static int diskCount;
 static char parts[MAX_DISKS][MAX_PARTS];
@@ -201,6 +206,17 @@ static void localPath(char *path)
             *path = '/';
 }
 
+static int wanted(const char *name)
+{
+    const char *dot = strrchr(name, '.');
+    if (!filtered)
+        return 1;
+    for (int i = 0; dot && i < TYPE_COUNT; i++)
+        if (strcasecmp(types[i].extension, dot + 1) == 0)
+            return typeEnabled[i];
+    return 0;
+}
+
 /* Counts the files under path, or, when record is set, reports each one as found. */
 static void walk(const char *path, const char *windowsPath, int record)
 {
@@ -221,7 +237,7 @@ static void walk(const char *path, const char *windowsPath, int record)
             walk(child, windowsChild, record);
             continue;
         }
-        if (!S_ISREG(st.st_mode))
+        if (!S_ISREG(st.st_mode) || !wanted(entry->d_name))
             continue;
         if (!record) {
             total++;
@@ -357,6 +373,17 @@ int doremisDrcoveryGetFileGrounpType(const char *extension)
     for (int i = 0; i < TYPE_COUNT; i++)
         if (strcasecmp(types[i].extension, extension) == 0)
             return types[i].group;
+    return 0;
+}
+
+int doremisDrcoverySetSupportFileFilter(int flags, int index)
+{
+    if (index < 0 || index >= TYPE_COUNT)
+        return -1;
+    typeEnabled[index] = flags != 0;
+    filtered = 0;
+    for (int i = 0; i < TYPE_COUNT; i++)
+        filtered |= !typeEnabled[i];
     return 0;
 }
 

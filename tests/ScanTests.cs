@@ -65,6 +65,15 @@ namespace DataRecovery.Tests
             Assert.IsFalse(ParamLists.isSeacrchAllFileType);
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             CollectionAssert.AreEquivalent(new[] { "beach.jpg", "logo.png", "archive.zip" }, Names(ScanUtil.Files(form)));
+            string folder = TestUtil.NewFolder();
+            ProgramUtil.AnswerMessages("No");
+            using (Recovery recovery = new Recovery(0, folder))
+            {
+                recovery.rows = ScanUtil.Files(form).Select();
+                recovery.searchMode = SeachMode_Enum.BASE_MODE;
+                recovery.ShowDialog();
+            }
+            Assert.AreEqual(5000, new FileInfo(Path.Combine(folder, "archive.zip")).Length);
             ParamLists.isSeacrchAllFileType = true;
             ParamLists.DicCheckFilterNode.Clear();
         }

@@ -285,6 +285,16 @@ namespace brileDex.client.DataRecovery
             {
                 // The native search must return 0 before the result form is built. Any other code
                 // shows "failed to scan" and leaves this window open.
+                // Hands the file types chosen in the filter dialog to the engine, so the search
+                // reports only files of those types.
+                for (int i = 0; i < NativeMethods.doremisDrcoveryGetSupportFileCount(); i++)
+                {
+                    IntPtr option = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Recovery_Filterfileoption)));
+                    NativeMethods.doremisDrcoveryGetSupportFileInfo(option, i);
+                    string extension = ((Recovery_Filterfileoption)Marshal.PtrToStructure(option, typeof(Recovery_Filterfileoption))).extension;
+                    Marshal.FreeHGlobal(option);
+                    NativeMethods.doremisDrcoverySetSupportFileFilter(ParamLists.isSeacrchAllFileType || ParamLists.DicCheckFilterFileExtension.ContainsValue(extension) ? 1 : 0, i);
+                }
                 nret = NativeMethods.doremisDrcoverySearchStart(diskPartIndex, 0);
 
                 if (nret == 0)
