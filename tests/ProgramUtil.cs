@@ -52,6 +52,7 @@ namespace DataRecovery.Tests
         public static List<string> AnswerMessages(string answer)
         {
             List<string> bodies = new List<string>();
+            List<ShowMessage> answered = new List<ShowMessage>();
             if (answerer != null)
             {
                 answerer.Dispose();
@@ -61,8 +62,9 @@ namespace DataRecovery.Tests
                 foreach (Form form in Application.OpenForms)
                 {
                     ShowMessage message = form as ShowMessage;
-                    if (message != null && message.Visible && !message.IsDisposed)
+                    if (message != null && message.Visible && !message.IsDisposed && !answered.Contains(message))
                     {
+                        answered.Add(message);
                         bodies.Add(message.MessageBody.Trim());
                         dradalor.Controls.ImageButton button = TestUtil.Field<dradalor.Controls.ImageButton>(message, answer + "_Button");
                         message.BeginInvoke((MethodInvoker)button.PerformClick);

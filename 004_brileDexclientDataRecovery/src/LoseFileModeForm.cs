@@ -336,8 +336,8 @@ namespace brileDex.client.DataRecovery
 			saveFileDialog.FileName = "Untitled";
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				// The thread uses a single-threaded apartment, which the message boxes shown when
-				// the save finishes rely on.
+				// The save runs on this thread; the message boxes shown when it finishes are handed
+				// back to the UI thread, as two threads drawing at once corrupt memory under Mono.
 				Thread thread = new Thread(InvokeSaveProject);
 				thread.Name = "InvokeSave";
 				thread.SetApartmentState(ApartmentState.STA);
@@ -358,11 +358,11 @@ namespace brileDex.client.DataRecovery
 			ParamLists.isSaveScan = true;
 			if (num == 0)
 			{
-				MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10);
+				Invoke(new Action(() => MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10)));
 			}
 			else
 			{
-				MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nSave failed, please try again.", 12);
+				Invoke(new Action(() => MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nSave failed, please try again.", 12)));
 			}
 		}
 
@@ -396,7 +396,7 @@ namespace brileDex.client.DataRecovery
 					}
 					else
 					{
-						MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10);
+						Invoke(new Action(() => MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10)));
 					}
 				}
 				else
