@@ -101,7 +101,7 @@ static int searchMode = BASE_MODE;
 static int status = STATUS_STOP;
 static int stopRequested;
 static int searchPart, searchDisk;
-static time_t startTime;
+static time_t startTime, pausedAt;
 /* Found files: index 0 is unused, so items[1..found] are the files. */
 static FileItemInfo *items;
 static char **realPaths;
@@ -409,8 +409,10 @@ int doremisDrcoverySearchStart(int part, int disk)
 int doremisDrcoverySearchPause(void)
 {
     pthread_mutex_lock(&lock);
-    if (status == STATUS_RUN)
+    if (status == STATUS_RUN) {
         status = STATUS_PAUSE;
+        pausedAt = time(NULL);
+    }
     pthread_mutex_unlock(&lock);
     return 0;
 }
@@ -418,8 +420,10 @@ int doremisDrcoverySearchPause(void)
 int doremisDrcoverySearchResume(void)
 {
     pthread_mutex_lock(&lock);
-    if (status == STATUS_PAUSE)
+    if (status == STATUS_PAUSE) {
         status = STATUS_RUN;
+        startTime += time(NULL) - pausedAt;
+    }
     pthread_cond_broadcast(&resumed);
     pthread_mutex_unlock(&lock);
     return 0;
@@ -445,6 +449,12 @@ int doremisDrcoveryGetStatus(void)
 long doremisDrcoveryGetProgressValue(void)
 {
     return status == STATUS_STOP || total == 0 ? 100 : (long)(found * 100 / total);
+}
+
+/* Seconds the search has run, pauses left out. */
+long doremisDrcoveryGetElapsedTime(void)
+{
+    return (long)((status == STATUS_PAUSE ? pausedAt : time(NULL)) - startTime);
 }
 
 /* Seconds left at the rate so far; in BASE mode in microseconds (the program divides them). */
@@ -555,7 +565,8 @@ int doremisDrcoveryLoadProject(const char *fileName, int *partIndex, int *diskIn
     searchDisk = disk;
     total = found;
     status = STATUS_STOP;
-    *partIndex = part;
-    *diskIndex = disk;
+    /* As the program reads them: a path scan's partition; a full scan's disk, then partition. */
+    *partIndex = mode == BASE_MODE ? part : disk;
+    *diskIndex = mode == BASE_MODE ? disk : part;
     return mode == BASE_MODE ? 99 : 0;
 }

@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Linq;
 using dradalor.Controls;
 using NUnit.Framework;
 using PublicUntility;
@@ -99,14 +100,18 @@ namespace DataRecovery.Tests
             row["FirstName"] = "Ann";
             row["LastName"] = "Lee";
             row["Mobile"] = "555-0101";
+            table.Rows.Add()["FirstName"] = "Bob";
             string file = Path.Combine(TestUtil.NewFolder(), "Contents.vcf");
             ParamLists.DataTableToVCF(table, file);
             string text = File.ReadAllText(file);
-            StringAssert.StartsWith("BEGIN:VCARD", text);
+            string[] lines = File.ReadAllLines(file);
             StringAssert.Contains("N:Lee;Ann;;;", text);
             StringAssert.Contains("FN:Ann Lee", text);
             StringAssert.Contains("TEL;type=CELL;type=VOICE;type=pref:555-0101", text);
-            StringAssert.EndsWith("END:VCARD", text);
+            StringAssert.Contains("FN:Bob ", text);
+            Assert.AreEqual("BEGIN:VCARD", lines[0]);
+            Assert.AreEqual(2, lines.Count(l => l == "BEGIN:VCARD"));
+            Assert.AreEqual(2, lines.Count(l => l == "END:VCARD"));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DataRecovery.Tests
         /// <summary>
         /// A mouse click on the node's check box, found left of its picture.
         /// </summary>
-        private static void ClickCheckBox(TreeView tree, TreeNode node)
+        internal static void ClickCheckBox(TreeView tree, TreeNode node)
         {
             Application.DoEvents();
             int x = node.Bounds.X - 12 - (tree.ImageList != null ? tree.ImageList.ImageSize.Width + 3 : 0);
@@ -129,8 +129,12 @@ namespace DataRecovery.Tests
             ScanUtil.MakeDisks();
             foreach (SeachMode_Enum mode in new[] { SeachMode_Enum.BASE_MODE, SeachMode_Enum.RAW_MODE })
             {
-                LoseFileModeForm form = ScanUtil.Scan(mode, 0);
+                // A path scan of C:, and a full scan of E:, the second disk's partition.
+                string drive = mode == SeachMode_Enum.BASE_MODE ? "C:" : "E:";
+                LoseFileModeForm form = ScanUtil.Scan(mode, mode == SeachMode_Enum.BASE_MODE ? 0 : 2);
                 string[] found = ScanUtil.Files(form).Rows.Cast<DataRow>().Select(r => (string)r["FILESNAME"]).ToArray();
+                CollectionAssert.Contains(found, mode == SeachMode_Enum.BASE_MODE ? "readme.txt" : "old.zip");
+                Assert.AreEqual(mode == SeachMode_Enum.BASE_MODE ? 6 : 1, found.Length);
                 string project = Path.Combine(TestUtil.NewFolder(), "scan.DataRecoveryProj");
                 List<string> messages = ProgramUtil.AnswerMessages("Yes");
                 ProgramUtil.AnswerFileDialog(project);
@@ -147,6 +151,7 @@ namespace DataRecovery.Tests
                 TestUtil.Call(form.objForm, "ResumeRecovery_Button_Click", null, EventArgs.Empty);
                 ScanUtil.WaitFor(() => ParamLists.checkSearchFileIsFinished);
                 Assert.AreEqual(mode, MiddleForms.losefileForm.searchType);
+                Assert.AreEqual(drive, MiddleForms.losefileForm.Path_Tree.Nodes[0].Text);
                 CollectionAssert.AreEquivalent(found, ScanUtil.Files(MiddleForms.losefileForm).Rows.Cast<DataRow>().Select(r => (string)r["FILESNAME"]));
             }
 

@@ -58,11 +58,15 @@ namespace DataRecovery.Tests
             {
                 filter.Show();
                 TriStateTreeView.TriStateTreeViewCtrl types = TestUtil.Field<TriStateTreeView.TriStateTreeViewCtrl>(filter, "FilterFile_TreeView");
-                TreeNode document = types.Nodes.Cast<TreeNode>().Single(n => n.Text == "Document");
-                types.SetTreeNodeCheckBoxChecked(document, TriStateTreeView.CheckBoxState.UnChecked);
+                TestUtil.Call(filter, "UnSelect_Button_Click", null, System.EventArgs.Empty);
+                TreeNode image = types.Nodes.Cast<TreeNode>().Single(n => n.Text == "Image");
+                RecoveryTests.ClickCheckBox(types, image);
+                RecoveryTests.ClickCheckBox(types, types.Nodes.Cast<TreeNode>().Single(n => n.Text == "Arichive"));
+                Assert.IsTrue(image.Checked && image.Nodes.Cast<TreeNode>().All(n => n.Checked));
                 TestUtil.Call(filter, "OK_Button_Click", null, System.EventArgs.Empty);
             }
             Assert.IsFalse(ParamLists.isSeacrchAllFileType);
+            CollectionAssert.AreEquivalent(new[] { "jpg", "jpeg", "png", "gif", "bmp", "tif", "zip", "rar", "7z", "gz", "tar" }, ParamLists.DicCheckFilterFileExtension.Values);
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             CollectionAssert.AreEquivalent(new[] { "beach.jpg", "logo.png", "archive.zip" }, Names(ScanUtil.Files(form)));
             string folder = TestUtil.NewFolder();
@@ -161,6 +165,9 @@ namespace DataRecovery.Tests
             Assert.AreEqual("Hello from the readme.\nSecond line.\n", TestUtil.Field<RichTextBox>(form, "richTextBox1").Text);
             preview("logo.png");
             Assert.AreEqual(new System.Drawing.Size(40, 30), TestUtil.Field<PictureBox>(form, "ShowPic_PicBox").Image.Size);
+            preview("readme.txt");
+            Assert.IsTrue(TestUtil.Field<RichTextBox>(form, "richTextBox1").Visible);
+            Assert.IsFalse(TestUtil.Field<Control>(form, "ShowPicture_panel").Visible);
             Assert.AreEqual("The previewed file cannot exceed 20M.", preview("big.txt"));
             Assert.AreEqual("No preview available for this type of file.", preview("cyrillic.txt"));
         }

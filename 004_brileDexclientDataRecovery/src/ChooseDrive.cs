@@ -167,7 +167,8 @@ namespace brileDex.client.DataRecovery
 
                                 TreeNode diskNode = new TreeNode(diskTreeText.ToString(), 1, 1);
                                 diskNode.Name = i.ToString();
-                                diskNode.Tag = info.partName;
+                                // The Tag holds the disk index; Search_Button_Click hands it on.
+                                diskNode.Tag = k;
                                 rootNode.Nodes.Add(diskNode);
 
                             }
@@ -245,8 +246,7 @@ namespace brileDex.client.DataRecovery
             }
 
             // Node.Name holds the loop index set when the tree was filled. In Disk mode that index
-            // restarts at zero for each disk, so two partitions on different disks give the same
-            // diskPartIndex.
+            // restarts at zero for each disk, and the node's Tag tells the disk.
             diskPartIndex = int.Parse(e.Node.Name.ToString());
             if (e.Node.Parent != null)
                 e.Node.SelectedImageIndex = 1;
@@ -295,7 +295,7 @@ namespace brileDex.client.DataRecovery
                     Marshal.FreeHGlobal(option);
                     NativeMethods.doremisDrcoverySetSupportFileFilter(ParamLists.isSeacrchAllFileType || ParamLists.DicCheckFilterFileExtension.ContainsValue(extension) ? 1 : 0, i);
                 }
-                nret = NativeMethods.doremisDrcoverySearchStart(diskPartIndex, 0);
+                nret = NativeMethods.doremisDrcoverySearchStart(diskPartIndex, SearchType == SeachMode_Enum.RAW_MODE ? (int)Drive_Tree.SelectedNode.Tag : 0);
 
                 if (nret == 0)
                 {

@@ -76,6 +76,7 @@ namespace brileDex.client.DataRecovery
             {
                 ParamLists.Second_Left = ParamLists.returnFullTimes((int)ffPlayer.NativeMethods.doremisDrcoveryGetRemainingTime());
             }
+            SpendTime = (int)ffPlayer.NativeMethods.doremisDrcoveryGetElapsedTime();
             ParamLists.time_spent = ParamLists.returnFullTimes(SpendTime);
             if (ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2)
             {
@@ -100,6 +101,7 @@ namespace brileDex.client.DataRecovery
             }
             progress_Label.Text = progressBar1.Value + " %";
             Seconds_Left_Label.Text = ParamLists.Second_Left;
+            time_Spent_Label.Text = ParamLists.time_spent;
         }
 
         private void BaseMode_Tick_Tick(object sender, EventArgs e)
@@ -301,6 +303,7 @@ namespace brileDex.client.DataRecovery
                             richTextBox1.Visible = true;
                             ShowPic_Panel.Visible = false;
                             ShowPic_PicBox.Visible = false;
+                            ShowPicture_panel.Visible = false;
                             richTextBox1.Dock = DockStyle.Fill;
                             richTextBox1.Text = "";
                             richTextBox1.Text = result;

@@ -426,9 +426,7 @@ namespace PublicUntility
                     builder.Append("item1.X-ABLabel:_$!<HomePage>!$_" + Environment.NewLine);
                     builder.Append("BDAY:" + dt.Rows[i]["BirthDay"].ToString() + Environment.NewLine);
                     builder.Append("CATEGORIES:" + dt.Rows[i]["Group"].ToString() + Environment.NewLine);
-                    // No line break follows END:VCARD, so the next card's BEGIN starts on the same
-                    // line.
-                    builder.Append("END:VCARD");
+                    builder.Append("END:VCARD" + Environment.NewLine);
                 }
                 File.AppendAllText(FilePath, builder.ToString(), Encoding.Default);
             }

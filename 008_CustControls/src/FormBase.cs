@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,6 +33,14 @@ namespace CustControls
             Controls.Add(pic_main);
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // Behind the form's own controls, so a form's own Close or Min button wins where they meet.
+            btn_min.SendToBack();
+            btn_close.SendToBack();
         }
 
         protected override void OnLayout(LayoutEventArgs levent)

@@ -99,19 +99,25 @@ namespace TriStateTreeView
         }
 
         /// <summary>
-        /// Sets node and, unless state is intermediate, all below it; then the parents follow.
+        /// Sets node and, unless state is intermediate, all below it; then the parents follow
+        /// from the children's final states, so node itself is not changed again on the way.
         /// </summary>
         public void SetTreeNodeCheckBoxChecked(TreeNode node, CheckBoxState state)
+        {
+            SetSubTreeState(node, state);
+            SetTreeNodeSatate(node, state);
+        }
+
+        private void SetSubTreeState(TreeNode node, CheckBoxState state)
         {
             SetNodeSatate(node, state);
             if (state != CheckBoxState.UNDIFINETD)
             {
                 foreach (TreeNode child in node.Nodes)
                 {
-                    SetTreeNodeCheckBoxChecked(child, state);
+                    SetSubTreeState(child, state);
                 }
             }
-            SetTreeNodeSatate(node, state);
         }
 
         /// <summary>
