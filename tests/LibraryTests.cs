@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using dradalor.Controls;
 using NUnit.Framework;
 using PublicUntility;
@@ -28,6 +30,21 @@ namespace DataRecovery.Tests
                 TestUtil.Mouse(bar, "OnMouseMove", 500, 5);
                 TestUtil.Mouse(bar, "OnMouseUp", 500, 5);
                 Assert.AreEqual(60, reported);
+            }
+        }
+
+        [Test]
+        public void EachTimerTickIsOneSecond()
+        {
+            using (ClipProgressBar bar = new ClipProgressBar())
+            {
+                int reported = -1;
+                bar.VideoSecond = 166;
+                bar.ScollLactionChange += delegate (int second) { reported = second; };
+                TestUtil.Call(bar, "timer_Scoll_Tick", null, System.EventArgs.Empty);
+                TestUtil.Call(bar, "timer_Scoll_Tick", null, System.EventArgs.Empty);
+                Assert.AreEqual(2, reported);
+                Assert.AreEqual(1, bar.BtnRect.Left);
             }
         }
 
@@ -86,6 +103,23 @@ namespace DataRecovery.Tests
             Assert.AreEqual((2.0).ToString("0.00") + " MB", ParamLists.GetFileSizeString(2 * 1048576));
             Assert.AreEqual("a&bc'd", ParamLists.dealWithPath("a&amp;b:c/&#39;d"));
             Assert.AreEqual("x y", ParamLists.dealWithPath("x<br/>&nbsp;&nbsp;y"));
+        }
+
+        [Test]
+        public void AWideDeviceRecordIsReadAsText()
+        {
+            int size = Marshal.SizeOf(typeof(BackupDeviceNodeW));
+            IntPtr record = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.Copy(new byte[size], 0, record, size);
+                Marshal.Copy("Ann iPhone".ToCharArray(), 0, record, 10);
+                Assert.AreEqual("Ann iPhone", ((BackupDeviceNodeW)Marshal.PtrToStructure(record, typeof(BackupDeviceNodeW))).DeviceName);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(record);
+            }
         }
 
         [Test]

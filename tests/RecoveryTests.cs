@@ -69,6 +69,8 @@ namespace DataRecovery.Tests
         public void CheckedFilesAreRecoveredWithTheirBytesByPath()
         {
             string disks = ScanUtil.MakeDisks();
+            Directory.CreateDirectory(Path.Combine(disks, "disk0", "C", "Photos2"));
+            File.WriteAllText(Path.Combine(disks, "disk0", "C", "Photos2", "keep.txt"), "keep");
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             TestUtil.Call(form, "Path_Button_Click", null, EventArgs.Empty);
             ClickCheckBox(form.Path_Tree, form.Path_Tree.Nodes[0].Nodes["C:\\Photos"]);
@@ -81,7 +83,38 @@ namespace DataRecovery.Tests
             CollectionAssert.AreEqual(File.ReadAllBytes(Path.Combine(c, "archive.zip")), File.ReadAllBytes(Path.Combine(folder, "archive.zip")));
             Assert.IsTrue(File.Exists(Path.Combine(folder, "Docs", "report.pdf")));
             Assert.IsFalse(Directory.Exists(Path.Combine(folder, "Photos")));
+            Assert.IsTrue(File.Exists(Path.Combine(folder, "Photos2", "keep.txt")));
             CollectionAssert.AreEqual(new[] { "Recovery is finished! \r\rDo you want to open the folder?" }, messages);
+        }
+
+        [Test]
+        public void StoppingARecoveryEndsItsWork()
+        {
+            string disks = ScanUtil.MakeDisks();
+            Directory.CreateDirectory(Path.Combine(disks, "disk0", "C", "Many"));
+            for (int i = 0; i < 200; i++)
+            {
+                File.WriteAllText(Path.Combine(disks, "disk0", "C", "Many", i + ".txt"), "file " + i);
+            }
+            LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
+            string folder = TestUtil.NewFolder();
+            List<string> messages = ProgramUtil.AnswerMessages("Yes");
+            System.Threading.Thread worker = null;
+            using (Recovery recovery = new Recovery(0, folder))
+            {
+                recovery.rows = ScanUtil.Files(form).Select();
+                recovery.searchMode = SeachMode_Enum.BASE_MODE;
+                ProgramUtil.Every(delegate
+                {
+                    worker = TestUtil.Field<System.Threading.Thread>(recovery, "workThread");
+                    TestUtil.Field<dradalor.Controls.ImageButton>(recovery, "Stop_Button").PerformClick();
+                    return true;
+                });
+                recovery.ShowDialog();
+            }
+            ScanUtil.WaitFor(() => !worker.IsAlive);
+            StringAssert.StartsWith("Do you want to cancel the recovery?", messages.Single());
+            Assert.Less(Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Length, 100);
         }
 
         [Test]
@@ -137,13 +170,17 @@ namespace DataRecovery.Tests
                 Assert.AreEqual(mode == SeachMode_Enum.BASE_MODE ? 6 : 1, found.Length);
                 string project = Path.Combine(TestUtil.NewFolder(), "scan.DataRecoveryProj");
                 List<string> messages = ProgramUtil.AnswerMessages("Yes");
-                ProgramUtil.AnswerFileDialog(project);
+                ProgramUtil.AnswerFileDialog(Path.Combine(TestUtil.NewFolder(), "missing", "scan.DataRecoveryProj"));
                 TestUtil.Call(form, "SaveScan_Button_Click", null, EventArgs.Empty);
                 ScanUtil.WaitFor(() => messages.Count > 0);
+                ProgramUtil.AnswerFileDialog(project);
                 TestUtil.Call(form, "SaveScan_Button_Click", null, EventArgs.Empty);
                 ScanUtil.WaitFor(() => messages.Count > 1);
-                StringAssert.StartsWith("Save successfully.", messages[0]);
-                StringAssert.StartsWith("The scanned contents have already been saved.", messages[1]);
+                TestUtil.Call(form, "SaveScan_Button_Click", null, EventArgs.Empty);
+                ScanUtil.WaitFor(() => messages.Count > 2);
+                StringAssert.StartsWith("Save failed, please try again.", messages[0]);
+                StringAssert.StartsWith("Save successfully.", messages[1]);
+                StringAssert.StartsWith("The scanned contents have already been saved.", messages[2]);
 
                 ParamLists.checkSearchFileIsFinished = false;
                 MiddleForms.losefileForm = null;

@@ -37,7 +37,7 @@ namespace DataRecovery.Tests
         [Test]
         public void AFullScanGroupsTheFilesByType()
         {
-            ScanUtil.MakeDisks();
+            string disks = ScanUtil.MakeDisks();
             ParamLists.isSeacrchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.RAW_MODE, 0);
             DataTable files = ScanUtil.Files(form);
@@ -45,6 +45,30 @@ namespace DataRecovery.Tests
             Assert.AreEqual("Image", files.Select("FILESNAME = 'logo.png'")[0]["FILEPARENTTYPENAME"]);
             Assert.AreEqual("png", files.Select("FILESNAME = 'logo.png'")[0]["FILETYPENAME"]);
             Assert.AreEqual("Other Item", files.Select("FILESNAME = 'data.bin'")[0]["FILEPARENTTYPENAME"]);
+
+            // An empty partition ends at full progress.
+            Directory.CreateDirectory(Path.Combine(disks, "disk1", "F"));
+            form = ScanUtil.Scan(SeachMode_Enum.RAW_MODE, 3);
+            TestUtil.Call(form, "timer1_Tick", null, System.EventArgs.Empty);
+            Assert.AreEqual("100 %", TestUtil.Field<Control>(form, "progress_Label").Text);
+        }
+
+        [Test]
+        public void LeavingReportsAFailedSaveAndTheNextScanKeepsEachTypeApart()
+        {
+            ScanUtil.MakeDisks();
+            ParamLists.isSeacrchAllFileType = true;
+            ProgramUtil.AnswerMessages("No");
+            TestUtil.Call(ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 1), "Home_Button_Click", null, System.EventArgs.Empty);
+            LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 1);
+            System.Collections.Generic.List<string> messages = ProgramUtil.AnswerMessages("Yes");
+            ProgramUtil.AnswerFileDialog(Path.Combine(TestUtil.NewFolder(), "missing", "scan.DataRecoveryProj"));
+            TestUtil.Call(form, "Home_Button_Click", null, System.EventArgs.Empty);
+            StringAssert.StartsWith("Save failed", messages.Last());
+            Assert.IsFalse(ParamLists.isSaveScan);
+
+            form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
+            CollectionAssert.AllItemsAreUnique(form.FileType_Tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name));
         }
 
         [Test]
@@ -113,7 +137,9 @@ namespace DataRecovery.Tests
         [Test]
         public void MissingAndForeignPathsGoUnderInvalidPath()
         {
-            ScanUtil.MakeDisks();
+            string disks = ScanUtil.MakeDisks();
+            Directory.CreateDirectory(Path.Combine(disks, "disk0", "C", "Docs", "Lost"));
+            File.WriteAllText(Path.Combine(disks, "disk0", "C", "Docs", "Lost", "found.txt"), "found");
             ParamLists.isSeacrchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             string[] paths = { "", "Lost\\", "", "Lost\\Deep\\" };
@@ -133,6 +159,8 @@ namespace DataRecovery.Tests
             TreeNode lost = invalid.Nodes["C:\\Invalid Path\\Incomplete Path"].Nodes[0];
             Assert.AreEqual("Lost", lost.Text);
             Assert.AreEqual("Deep", lost.Nodes[0].Text);
+            // A folder of the same name elsewhere, clicked first, does not keep the grid.
+            TestUtil.Call(form, "Path_Tree_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(form.Path_Tree.Nodes[0].Nodes["C:\\Docs"].Nodes["C:\\Docs\\Lost"], MouseButtons.Left, 1, 0, 0));
             TestUtil.Call(form, "Path_Tree_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(lost, MouseButtons.Left, 1, 0, 0));
             DataGridView grid = TestUtil.Field<DataGridView>(form, "BaseMode_View");
             Assert.AreEqual("lost1.dat", grid.Rows.Cast<DataGridViewRow>().Single().Cells["FILESNAME"].Value);

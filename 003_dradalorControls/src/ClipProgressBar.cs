@@ -239,6 +239,7 @@ namespace dradalor.Controls
             e.Graphics.DrawImage(tmpBlock, recBlock, new Rectangle(0, 0, tmpBlock.Width, tmpBlock.Height), GraphicsUnit.Pixel);
             gBlock.Dispose();
             tmpBlock.Dispose();
+            tbBlock.Dispose();
 
 
             // Covers the played part, from the left cap's end up to the thumb, with PlanMidOn.
@@ -254,6 +255,7 @@ namespace dradalor.Controls
                 e.Graphics.DrawImage(tmp, recBlock, new Rectangle(0, 0, tmp.Width, tmp.Height), GraphicsUnit.Pixel);
                 g.Dispose();
                 tmp.Dispose();
+                tbBlock.Dispose();
 
             }
             //绘制按钮
@@ -402,9 +404,11 @@ namespace dradalor.Controls
                 return;
             }
 
-            // Integer pixels per tick. Example: track 83, VideoSecond 60 gives 1. VideoSecond must
-            // be non-zero before the timer runs.
-            int interval = (this.Width - this.BtnRect.Width) / this.videoSecond;
+            // Each tick is one second: the thumb moves to where the next second lies on the track,
+            // so a clip with more seconds than the track has pixels moves a pixel every few ticks.
+            // Example: track 83, VideoSecond 166 moves one pixel every second tick. VideoSecond
+            // must be non-zero before the timer runs.
+            int interval = (this.Width - this.BtnRect.Width) * (CurrentSecond + 1) / this.videoSecond - this.BtnRect.Left;
             this.BtnRect = new Rectangle(this.BtnRect.Left + interval, 0, this.BtnRect.Width, this.BtnRect.Height);
             // Clamps the last step so it lands exactly on the right end; the next tick then stops
             // the timer.
@@ -414,7 +418,7 @@ namespace dradalor.Controls
             }
             this.Invalidate();
             //操纵
-            CurrentSecond = VideoSecond * Math.Abs(this.BtnRect.Left) / (this.Width - this.BtnRect.Width);
+            CurrentSecond = CurrentSecond + 1;
             if (ScollLactionChange != null)
             {
                 ScollLactionChange(CurrentSecond);

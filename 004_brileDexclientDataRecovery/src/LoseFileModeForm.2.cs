@@ -338,8 +338,8 @@ namespace brileDex.client.DataRecovery
         }
 
         /// <summary>
-        /// Ticking a folder marks every base-mode row whose normalised path starts with that
-        /// folder's normalised path. Intermediate states and unfinished scans change no data.
+        /// Ticking a folder marks every base-mode row that lies in that folder or below it.
+        /// Intermediate states and unfinished scans change no data.
         /// </summary>
         private void Path_Tree_CheckBoxStateChanged(object sender, CheckBoxStateChangedEventArgs e)
         {
@@ -364,7 +364,10 @@ namespace brileDex.client.DataRecovery
 
             foreach (DataRow rWithFileInfoPath in SelectPathRows)
             {
-                rWithFileInfoPath["FILEISPATH"] = e.Node.Checked;
+                // The stripped key of a sibling folder whose name begins with this one's matches
+                // too, so the row's own path, with its backslashes, must lie under the node.
+                if ((rWithFileInfoPath["FILESPATH"].ToString().Replace(":", "").Replace(" ", "") + @"\").StartsWith(e.Node.Name.Replace(":", "").Replace(" ", "") + @"\"))
+                    rWithFileInfoPath["FILEISPATH"] = e.Node.Checked;
             }
 
             // Rebinding after the loop makes the grid pick up the changed FILEISPATH values.
@@ -386,10 +389,11 @@ namespace brileDex.client.DataRecovery
             {
                 e.Node.SelectedImageIndex = 0;
             }
-            // A repeated click on a node with the same text returns without refiltering. The
-            // selection, icon and rowIndex are not updated either.
-            if (SelectNodeText == e.Node.Text) return;
-            SelectNodeText = e.Node.Text;
+            // A repeated click on the same node returns without refiltering. The selection, icon
+            // and rowIndex are not updated either. Nodes are told apart by Name, the full path,
+            // as folders of one name may sit under different parents.
+            if (SelectNodeText == e.Node.Name) return;
+            SelectNodeText = e.Node.Name;
             if (e.Node.Name != null)
             {
 
@@ -666,12 +670,12 @@ namespace brileDex.client.DataRecovery
             }
 
 
-            // RAW mode follows the same walk as base mode, but only grandchildren get their node
-            // state set here.
+            // RAW mode follows the same walk as base mode.
             if (e.Node.Nodes.Count > 0)
             {
                 foreach (TreeNode tree in e.Node.Nodes)
                 {
+                    FileType_Tree.SetNodeSatate(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     if (tree.Nodes.Count > 0)
                     {
                         foreach (TreeNode tn in tree.Nodes)
@@ -714,9 +718,7 @@ namespace brileDex.client.DataRecovery
                     }
                 }
                 FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                // Here the state passed to SetTreeNodeSatate is the opposite of the node's own
-                // check state, unlike the base-mode branch.
-                FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.UnChecked : CheckBoxState.Checked);
+                FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 SetParentandBrotherNodeState(e.Node);
             }
             // Rebinding refreshes the RAW grid so the new CHECK values appear.

@@ -82,14 +82,16 @@ namespace brileDex.client.DataRecovery
             {
                 // Once the native status reads 2, the bar follows how far the UI has loaded the
                 // found items. It is held at 99 until that ratio reaches 0.99. For example, 500 of
-                // 1000 items loaded shows 99, and 995 of 1000 shows 99.
-                if ((double)itemInfoIndex / ParamLists.DicfileItem1.Count < 0.99)
+                // 1000 items loaded shows 99, and 995 of 1000 shows 99. A search that found nothing
+                // has loaded all of it.
+                double loaded = ParamLists.DicfileItem1.Count == 0 ? 1 : (double)itemInfoIndex / ParamLists.DicfileItem1.Count;
+                if (loaded < 0.99)
                 {
                     progressBar1.Value = 99;
                 }
                 else
                 {
-                    progressBar1.Value = (int)((double)itemInfoIndex / ParamLists.DicfileItem1.Count * 100);
+                    progressBar1.Value = (int)(loaded * 100);
                 }
             }
             else
@@ -117,7 +119,11 @@ namespace brileDex.client.DataRecovery
                     //add file info to datatable for basemode                        
                     Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicfileItem1;
 
-                    LoadBaseModeItemInfo(Dic);
+                    // The search thread adds to this dictionary meanwhile, so it is read under its lock.
+                    lock (Dic)
+                    {
+                        LoadBaseModeItemInfo(Dic);
+                    }
                     BaseMode_Tick.Enabled = true;
                 }
                 else
@@ -143,7 +149,10 @@ namespace brileDex.client.DataRecovery
                 if (!isSearchFinish)
                 {
                     Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicfileItem1;
-                    LoadRawModeItemInfo(Dic);
+                    lock (Dic)
+                    {
+                        LoadRawModeItemInfo(Dic);
+                    }
                     RawMode_Tick.Enabled = true;
                 }
                 else
@@ -387,6 +396,10 @@ namespace brileDex.client.DataRecovery
                         {
                             BaseMode_View.HorizontalScrollingOffset = 0;
                         }
+                        if (ShowPic_PicBox.Image != null)
+                        {
+                            ShowPic_PicBox.Image.Dispose();
+                        }
                         ShowPic_PicBox.Image = MyImage;
                     }
                     catch
@@ -525,11 +538,11 @@ namespace brileDex.client.DataRecovery
             {
                 CheckFile = bool.Parse(dgv.CurrentRow.Cells[0].Value.ToString());
             }
-            // With a single row, the tree node simply mirrors that row. CheckFile holds the value
-            // before the toggle is committed, so the new state is its opposite.
+            // With a single row, the tree node simply mirrors that row. EndEdit has committed the
+            // toggle, so CheckFile holds the new state.
             if (dgv.Rows.Count == 1)
             {
-                Boolean IsCheck = CheckFile == true ? false : true;
+                Boolean IsCheck = CheckFile;
                 if (FileType_Tree.Visible)
                 {
                     FileType_Tree.SelectedNode.Checked = IsCheck;
@@ -538,7 +551,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, !CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     Path_Tree.SelectedNode.Checked = IsCheck;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
@@ -587,12 +600,12 @@ namespace brileDex.client.DataRecovery
                 {
                     if (FileType_Tree.Visible)
                     {
-                        FileType_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
+                        FileType_Tree.SelectedNode.Checked = CheckFile;
                         FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.Checked);
                     }
                     else
                     {
-                        Path_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
+                        Path_Tree.SelectedNode.Checked = CheckFile;
                         Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.Checked);
                     }
                 }
@@ -600,12 +613,12 @@ namespace brileDex.client.DataRecovery
                 {
                     if (FileType_Tree.Visible)
                     {
-                        FileType_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
+                        FileType_Tree.SelectedNode.Checked = CheckFile;
                         FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.UnChecked);
                     }
                     else
                     {
-                        Path_Tree.SelectedNode.Checked = CheckFile == true ? false : true;
+                        Path_Tree.SelectedNode.Checked = CheckFile;
                         Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.UnChecked);
                     }
                 }
@@ -686,7 +699,10 @@ namespace brileDex.client.DataRecovery
                             ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(debug.extension);
 
                             ParamLists.FileCount = fileCount + 1;
-                            ParamLists.DicfileItem1.Add(fileCount, debug);
+                            lock (ParamLists.DicfileItem1)
+                            {
+                                ParamLists.DicfileItem1.Add(fileCount, debug);
+                            }
                             fileCount++;
                         }
                         else
@@ -695,7 +711,10 @@ namespace brileDex.client.DataRecovery
                             {
                                 ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(debug.extension);
 
-                                ParamLists.DicfileItem1.Add(ParamLists.FileCount, debug);
+                                lock (ParamLists.DicfileItem1)
+                                {
+                                    ParamLists.DicfileItem1.Add(ParamLists.FileCount, debug);
+                                }
                                 ParamLists.FileCount += 1;
                             }
                             fileCount++;

@@ -58,9 +58,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    // The lookup uses the "\Incomplete Path" name, but the node created just above
-                    // is named "\Missing Path".
-                    fileRootChildNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Incomplete Path"];
+                    fileRootChildNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Missing Path"];
                 }
 
                 GetGridViewDataSourceByBaseMode(fileItemInfo, 1, Index, PubNodeTag, fileParentExtensionId);
@@ -315,15 +313,15 @@ namespace brileDex.client.DataRecovery
             {
                 if (ParamLists.ExtensionType.Keys.Count == 0)
                 {
-                    ParamLists.ExtensionType.Add(1, itemInfo.extension);
+                    ParamLists.ExtensionType.Add(1, FileType);
                 }
                 else
                 {
-                    ParamLists.ExtensionType.Add(ParamLists.ExtensionType.Keys.Last() + 1, itemInfo.extension);
+                    ParamLists.ExtensionType.Add(ParamLists.ExtensionType.Keys.Last() + 1, FileType);
                 }
-                // ExtensionCount is set to Count + 1, which can differ from the key just added.
-                // The row takes ExtensionCount, not that key.
-                ParamLists.ExtensionCount = ParamLists.ExtensionType.Count + 1;
+                // ExtensionCount follows the key just added, so the row takes that key and the
+                // next new extension node's tag from GetNodeTag is the next key.
+                ParamLists.ExtensionCount = ParamLists.ExtensionType.Keys.Last();
                 rowFileInfo["FILEEXTENSIONID"] = ParamLists.ExtensionCount;
 
                 dtBaseModeFileInfo.Rows.Add(rowFileInfo);
@@ -395,8 +393,7 @@ namespace brileDex.client.DataRecovery
                 }
 
                 // The first file of a scan creates both the group node and its first extension
-                // node. That extension is not entered in DicSameTreeNodeCount, so its first later
-                // match starts counting at 1 again.
+                // node, counted at 1 like the extension nodes made below.
                 if (MiddleForms.losefileForm.FileType_Tree.Nodes.Count == 0)     //添加父结点
                 {
                     TreeNode fileParentNode = new TreeNode(GroupName);
@@ -414,6 +411,7 @@ namespace brileDex.client.DataRecovery
                     fileChildNode.Name = fileChildNode.Tag + "-01";
                     PubNodeTag = fileChildNode.Name;
                     fileTypeNodes.Add(fileParentNode.Nodes, fileChildNode);
+                    ParamLists.DicSameTreeNodeCount.Add(fileChildNode, 1);
                 }
                 else
                 {

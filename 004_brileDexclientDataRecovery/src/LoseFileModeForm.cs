@@ -286,6 +286,9 @@ namespace brileDex.client.DataRecovery
 			ffPlayer.NativeMethods.doremisDrcoverySearchStop();
 			ParamLists.DicCheckFilterNode.Clear();
 			ParamLists.ExtensionType.Clear();
+			// The extension ids start again with the table, so the next scan's type nodes get
+			// the ids of their own rows and none repeats.
+			ParamLists.ExtensionCount = 0;
 			isClickBox = true;
 			objForm.Show();
 			objChooseDrive.Dispose();
@@ -310,6 +313,7 @@ namespace brileDex.client.DataRecovery
 			}
 			ffPlayer.NativeMethods.doremisDrcoverySearchStop();
 			ParamLists.ExtensionType.Clear();
+			ParamLists.ExtensionCount = 0;
 			MiddleForms.losefileForm.Dispose();
 			objChooseDrive.Show();
 		}
@@ -346,16 +350,16 @@ namespace brileDex.client.DataRecovery
 		}
 
 		/// <summary>
-		/// Runs on its own thread so the native save does not block the UI thread. The project is
-		/// marked as saved even when the native call returns non-zero, so a failed save is not
-		/// offered again by the close and navigation prompts.
+		/// Runs on its own thread so the native save does not block the UI thread. Only a save
+		/// that succeeded marks the project as saved, so a failed one is offered again by the
+		/// close and navigation prompts.
 		/// </summary>
 		private void InvokeSaveProject(object FilePath)
 		{
 			ParamLists.ExtensionType.Clear();
 			// Zero from the native save means success; any other value is treated as failure.
 			int num = ffPlayer.NativeMethods.doremisDrcoverySaveProject(FilePath.ToString());
-			ParamLists.isSaveScan = true;
+			ParamLists.isSaveScan = num == 0;
 			if (num == 0)
 			{
 				Invoke(new Action(() => MsgBox.Show("Information", "\r\n\r\n\r\n\r\nSave successfully.", 10)));
@@ -384,7 +388,12 @@ namespace brileDex.client.DataRecovery
 					// The search is stopped before saving so the project file is written from a
 					// finished result set rather than one still being appended to.
 					ffPlayer.NativeMethods.doremisDrcoverySearchStop();
-					ffPlayer.NativeMethods.doremisDrcoverySaveProject(saveFileDialog.FileName);
+					// A failed save is reported and leaves the scan unsaved.
+					if (ffPlayer.NativeMethods.doremisDrcoverySaveProject(saveFileDialog.FileName) != 0)
+					{
+						MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nSave failed, please try again.", 12);
+						return;
+					}
 					ParamLists.isSaveScan = true;
 					// A type of -1 means the caller is leaving this screen, so the form closes
 					// instead of reporting success; any other value keeps the form open and shows
@@ -494,14 +503,13 @@ namespace brileDex.client.DataRecovery
 					saveFileDialog.FileName = "Untitled";
 					if (saveFileDialog.ShowDialog() == DialogResult.OK)
 					{
-						// The native engine is uninitialised before saving and the process exits
-						// right after a successful save, so the form is never used again once the
-						// save succeeds.
-						ffPlayer.NativeMethods.doremisDrcoveryUnInit();
+						// The project is saved from the engine's results, which are released only
+						// once the save succeeded, right before the process exits.
 						ParamLists.ProjectFilePath = saveFileDialog.FileName;
 						int num = ffPlayer.NativeMethods.doremisDrcoverySaveProject(saveFileDialog.FileName);
 						if (num == 0)
 						{
+							ffPlayer.NativeMethods.doremisDrcoveryUnInit();
 							isClickBox = true;
 							// Environment.Exit ends the whole process, including the search
 							// thread, without running the normal form close path.

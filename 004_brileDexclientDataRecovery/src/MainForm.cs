@@ -172,6 +172,9 @@ namespace brileDex.client.DataRecovery
 
                 int type = (int)Marshal.PtrToStructure(serachtype, typeof(int));
                 int diskindex = (int)Marshal.PtrToStructure(filenum, typeof(int));
+                Marshal.FreeHGlobal(filenum);
+                Marshal.FreeHGlobal(serachtype);
+                Marshal.FreeHGlobal(FilePath);
 
                 if (result == -1 || type == -1 || diskindex == -1)
                 {
@@ -210,7 +213,6 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    MiddleForms.losefileForm = new LoseFileModeForm();
                     MiddleForms.losefileForm.searchType = SeachMode_Enum.RAW_MODE;
                     MiddleForms.losefileForm.objChooseDrive = chosefrmB;
                     int adiscount = NativeMethods.doremisDrcoverySearchDisk();
@@ -319,6 +321,7 @@ namespace brileDex.client.DataRecovery
                     {
                         string strFile = Application.StartupPath + "\\DRM.Update.exe";
                         APIWin32.ShellExecute(FormHand, "open", strFile, ParamLists.objProduct.Upgrade_URL, null, 1);
+                        break;
                     }
                 }
             }

@@ -245,6 +245,11 @@ namespace brileDex.client.DataRecovery
 					{
 						foreach (DataRow row in this.rows)
 						{
+							// A cancelled recovery has disposed the window; no more files are written.
+							if (base.IsDisposed)
+							{
+								return;
+							}
 							try
 							{
 								savePath = "";
@@ -266,6 +271,7 @@ namespace brileDex.client.DataRecovery
 								// 80.
 								pathPtr = Marshal.StringToHGlobalUni(ParamLists.TrimString(savePath, global::System.Text.Encoding.Unicode.GetByteCount(savePath)));
 								NativeMethods.doremisDrcoverySaveItemFile((ulong)row["FILEINDEX"], pathPtr);
+								Marshal.FreeHGlobal(pathPtr);
 								this.FileCount += 1.0;
 								Thread.Sleep(10);
 							}
@@ -281,6 +287,10 @@ namespace brileDex.client.DataRecovery
 					{
 						foreach (DataRow row in this.rows)
 						{
+							if (base.IsDisposed)
+							{
+								return;
+							}
 							try
 							{
 								savePath = "";
@@ -302,6 +312,7 @@ namespace brileDex.client.DataRecovery
 								{
 									pathPtr = Marshal.StringToHGlobalUni(ParamLists.TrimString(savePath, global::System.Text.Encoding.Unicode.GetByteCount(savePath)));
 									NativeMethods.doremisDrcoverySaveItemFile((ulong)row["FILEINDEX"], pathPtr);
+									Marshal.FreeHGlobal(pathPtr);
 									this.FileCount += 1.0;
 									Thread.Sleep(10);
 								}
@@ -368,10 +379,14 @@ namespace brileDex.client.DataRecovery
 								int duplicateIndex = 2;
 								for (int j = 0; j < pictures.Count; j++)
 								{
+									if (base.IsDisposed)
+									{
+										return;
+									}
 									try
 									{
 										PicGroupItem picture = pictures[j];
-										Image image = Image.FromFile(picture.FilePath);
+										using Image image = Image.FromFile(picture.FilePath);
 										if (File.Exists(exportPath + "\\Recovery Image\\" + ParamLists.dealWithPath(picture.ImageName)))
 										{
 											// "(n)" goes before the last '.': "a.jpg" with
@@ -457,11 +472,13 @@ namespace brileDex.client.DataRecovery
 			if (this.workThread != null && this.workThread.IsAlive)
 			{
 				// The worker is paused while the question is open so nothing more is written;
-				// declining resumes it where it stopped.
+				// declining resumes it where it stopped. Cancelling resumes it too, once the window
+				// is disposed, so it ends before its next file.
 				this.workThread.Suspend();
 				if (MsgBox.Show("Warning", "\r\n\r\n\r\nDo you want to cancel the recovery?" + Environment.NewLine + "\rIf so, the selected files will not be recovered.", 9))
 				{
 					base.Dispose();
+					this.workThread.Resume();
 					base.Close();
 					return;
 				}

@@ -139,31 +139,32 @@ namespace PublicUntility
     }
 
     /// <summary>
-    /// This struct has no StructLayout attribute, unlike the ones around it.
+    /// The wide form of BackupDeviceNode: each field is an inline buffer of UTF-16 characters.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Unicode)]
     public struct BackupDeviceNodeW
     {
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 DeviceName;
+        public string DeviceName;
 
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 DisplayName;
+        public string DisplayName;
 
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 Guid;
+        public string Guid;
 
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 Lastbackupdate;
+        public string Lastbackupdate;
 
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 ProductType;
+        public string ProductType;
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 ProductVersion;
+        public string ProductVersion;
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 64)]
-        public UInt16 SerialNumber;
+        public string SerialNumber;
         [System.Runtime.InteropServices.MarshalAs(
         System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 256)]
-        public UInt16 BackupPath;
+        public string BackupPath;
     }
 
     /// <summary>

@@ -306,7 +306,8 @@ namespace PublicUntility
                 {
                     foreach (string s in files)
                     {
-                        File.Copy(s, varToDirectory + s.Substring(s.LastIndexOf("\\")));
+                        // A file already in the target is overwritten, so it does not end the copy.
+                        File.Copy(s, varToDirectory + s.Substring(s.LastIndexOf("\\")), true);
                     }
                 }
             }
@@ -336,11 +337,11 @@ namespace PublicUntility
             if (fileSize < 0)
                 throw new ArgumentOutOfRangeException("fileSize");
             if (fileSize >= Math.Pow(1024.0, 3.0)) //var GB
-                return Convert.ToString(Math.Round((fileSize / 1.073741824e9) * 100 / 100)) + " GB";
+                return Convert.ToString(Math.Round((fileSize / 1.073741824e9) * 100) / 100) + " GB";
             else if (fileSize >= Math.Pow(1024.0, 2.0)) //var MB
-                return Convert.ToString(Math.Round((fileSize / 1048576.0) * 100 / 100)) + " MB";
+                return Convert.ToString(Math.Round((fileSize / 1048576.0) * 100) / 100) + " MB";
             else if (fileSize >= 1024) //var KB
-                return Convert.ToString(Math.Round((fileSize / 1024.0) * 100 / 100)) + " KB";
+                return Convert.ToString(Math.Round((fileSize / 1024.0) * 100) / 100) + " KB";
             else
                 return fileSize + " bytes";
         }
@@ -736,14 +737,15 @@ namespace PublicUntility
                 {
                     if (process.Start())//开始进程
                     {
+                        // The output is read while the process runs, so a process that fills the
+                        // pipe buffer is not blocked; after a timeout what it wrote is not waited for.
+                        System.Threading.Tasks.Task<string> reading = process.StandardOutput.ReadToEndAsync();
                         if (milliseconds == 0)
                             process.WaitForExit();//这里无限等待进程结束
                         else
                             process.WaitForExit(milliseconds); //等待进程结束
-                        // Output is read only after the wait. A process that fills the pipe buffer
-                        // blocks until the timeout, and after a timeout ReadToEnd still waits for
-                        // the stream to close.
-                        output = process.StandardOutput.ReadToEnd();//读取进程的输出
+                        if (process.HasExited)
+                            output = reading.Result;//读取进程的输出
                     }
                 }
                 catch

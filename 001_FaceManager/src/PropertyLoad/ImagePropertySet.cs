@@ -38,10 +38,11 @@ namespace FaceManager.PropertyLoad
                     orginImage = Image.FromFile(System.IO.Path.Combine(skinInfo.Directory, pictureNameNode.InnerText));
                     skinInfo.SkinImages.Add(pictureNameNode.InnerText, orginImage);
                 }
+                // Read under the lock too, as another call may be adding to the cache; a picture
+                // cached earlier is reused here, and cached images stay open for the life of the
+                // SkinInfo.
+                orginImage = skinInfo.SkinImages[pictureNameNode.InnerText];
             }
-            // Read after the lock, so a picture cached earlier by another call is reused here;
-            // cached images stay open for the life of the SkinInfo.
-            orginImage = skinInfo.SkinImages[pictureNameNode.InnerText];
 
             // 检查图片截取区域
             XmlNode rectNode = propertyNode.SelectSingleNode("Rectangle");

@@ -37,6 +37,8 @@ namespace FaceManager.PropertyLoad
             GraphicsPath path = new GraphicsPath();
             path.AddPolygon(points);
             Region region = new Region(path);
+            // The region keeps its own copy of the outline.
+            path.Dispose();
             property.SetValue(control, region, null);
         }
     }
