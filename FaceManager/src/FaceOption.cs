@@ -97,8 +97,7 @@ namespace FaceManager
             {
                 if (Path.GetExtension(file).ToLower().Equals(".lan"))
                 {
-                    LanguageInfo ll = LanguageInfo.GetLanguageInfoByXmlFile(file);
-                    Languages.Add(ll);
+                    Languages.Add(LanguageInfo.GetLanguageInfoByXmlFile(file));
                 }
             }
         }
@@ -224,7 +223,7 @@ namespace FaceManager
                             // types such as strings, numbers and booleans.
                             if (property.Attributes["type"] != null)
                             {
-                                IPropertySet ips = PropertyFactory.GetPropertySetFuc(property.Attributes["type"].Value);
+                                IPropertySet ips = PropertyFactory.GetPropertySet(property.Attributes["type"].Value);
                                 ips.SetProperty(control, pInfo, skinInfo, property);
                             }
                             else

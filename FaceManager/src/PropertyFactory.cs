@@ -9,17 +9,15 @@ namespace FaceManager
         /// </summary>
         /// <param name="typeName"></param>
         /// <returns></returns>
-        public static IPropertySet GetPropertySetFuc(string typeName)
+        public static IPropertySet GetPropertySet(string typeName)
         {
-            IPropertySet ips = null;
             // The type attribute value maps to a class in this namespace with a "PropertySet"
             // suffix, e.g. "Image" to ImagePropertySet; an unknown name yields a null type and
             // throws.
             string fullname = "FaceManager.PropertyLoad." + typeName + "PropertySet";
             Type type = Type.GetType(fullname);
             System.Reflection.ConstructorInfo constructor = type.GetConstructor(Type.EmptyTypes);
-            ips = (IPropertySet)constructor.Invoke(null);
-            return ips;
+            return (IPropertySet)constructor.Invoke(null);
         }
     }
 }

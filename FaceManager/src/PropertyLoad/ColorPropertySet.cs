@@ -19,8 +19,7 @@ namespace FaceManager.PropertyLoad
         public void SetProperty(Control control, System.Reflection.PropertyInfo property,SkinInfo skinInfo, XmlNode propertyNode)
         {
             // Accepts HTML colour text such as "#FF8000" or a known colour name.
-            Color color = System.Drawing.ColorTranslator.FromHtml(propertyNode.InnerText);
-            property.SetValue(control, color, null);
+            property.SetValue(control, ColorTranslator.FromHtml(propertyNode.InnerText), null);
         }
 
         #endregion

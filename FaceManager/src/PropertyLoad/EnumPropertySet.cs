@@ -21,8 +21,7 @@ namespace FaceManager.PropertyLoad
         {
             // The text must name a member of the property's enum type; comma-separated names
             // combine flags, and an unknown name throws.
-            object value = System.Enum.Parse(property.PropertyType, propertyNode.InnerText);
-            property.SetValue(control, value, null);
+            property.SetValue(control, Enum.Parse(property.PropertyType, propertyNode.InnerText), null);
         }
 
         #endregion

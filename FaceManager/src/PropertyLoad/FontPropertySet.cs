@@ -42,8 +42,7 @@ namespace FaceManager.PropertyLoad
                         break;
                 }
             }
-            Font f = new Font(family, size, style);
-            property.SetValue(control, f, null);
+            property.SetValue(control, new Font(family, size, style), null);
         }
 
         #endregion

@@ -48,8 +48,8 @@ namespace FaceManager.PropertyLoad
             Image[] imgs = CommonClassLibrary.ImageFunc.GetImagesByImage(image, sorts.Length, isVertical);
             for (int i = 0; i < imgs.Length; i++)
             {
-                string[] propertys = sorts[i].Split(',');
-                foreach (string p in propertys)
+                string[] propertyNames = sorts[i].Split(',');
+                foreach (string p in propertyNames)
                 {
                     // Names with no matching property on the image-set type are skipped without
                     // error.

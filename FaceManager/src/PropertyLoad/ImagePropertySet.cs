@@ -28,20 +28,20 @@ namespace FaceManager.PropertyLoad
             {
                 throw new Exception("Skin File Error.");
             }
-            Image orginImage;
+            Image originImage;
             // The lock makes the check-then-add on the shared cache one step, so two callers
             // loading the same picture neither read the file twice nor hit a duplicate key on Add.
             lock (skinInfo.SkinImages)
             {
                 if (!skinInfo.SkinImages.ContainsKey(pictureNameNode.InnerText))
                 {
-                    orginImage = Image.FromFile(System.IO.Path.Combine(skinInfo.Directory, pictureNameNode.InnerText));
-                    skinInfo.SkinImages.Add(pictureNameNode.InnerText, orginImage);
+                    originImage = Image.FromFile(System.IO.Path.Combine(skinInfo.Directory, pictureNameNode.InnerText));
+                    skinInfo.SkinImages.Add(pictureNameNode.InnerText, originImage);
                 }
                 // Read under the lock too, as another call may be adding to the cache; a picture
                 // cached earlier is reused here, and cached images stay open for the life of the
                 // SkinInfo.
-                orginImage = skinInfo.SkinImages[pictureNameNode.InnerText];
+                originImage = skinInfo.SkinImages[pictureNameNode.InnerText];
             }
 
             // 检查图片截取区域
@@ -54,7 +54,7 @@ namespace FaceManager.PropertyLoad
             // after the picture, e.g. "0,0,80,24"; fewer than four parts or non-numeric text
             // throws.
             string[] posArr = rectNode.InnerText.Split(',');
-            image = CommonClassLibrary.ImageFunc.GetImageByImage(orginImage, System.Convert.ToInt32(posArr[0]), System.Convert.ToInt32(posArr[1]), System.Convert.ToInt32(posArr[2]), System.Convert.ToInt32(posArr[3]));
+            image = CommonClassLibrary.ImageFunc.GetImageByImage(originImage, System.Convert.ToInt32(posArr[0]), System.Convert.ToInt32(posArr[1]), System.Convert.ToInt32(posArr[2]), System.Convert.ToInt32(posArr[3]));
 
             // 是否需要保存透明区域
             XmlNode nodeNeedTransparent = propertyNode.SelectSingleNode("NeedTransparent");

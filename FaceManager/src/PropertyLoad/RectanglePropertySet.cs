@@ -22,13 +22,12 @@ namespace FaceManager.PropertyLoad
         {
             // Four comma-separated integers in the order x, y, width, height, e.g. "10,20,200,30";
             // fewer parts throw.
-            string[] sizeStrArr = propertyNode.InnerText.Trim().Split(',');
-            int x = System.Convert.ToInt32(sizeStrArr[0]);
-            int y = System.Convert.ToInt32(sizeStrArr[1]);
-            int width = System.Convert.ToInt32(sizeStrArr[2]);
-            int height = System.Convert.ToInt32(sizeStrArr[3]);
-            Rectangle size = new Rectangle(x, y, width, height);
-            property.SetValue(control, size, null);
+            string[] parts = propertyNode.InnerText.Trim().Split(',');
+            int x = System.Convert.ToInt32(parts[0]);
+            int y = System.Convert.ToInt32(parts[1]);
+            int width = System.Convert.ToInt32(parts[2]);
+            int height = System.Convert.ToInt32(parts[3]);
+            property.SetValue(control, new Rectangle(x, y, width, height), null);
         }
 
         #endregion
