@@ -20,11 +20,7 @@ namespace UserSettingInfoManager
 
         public static void LoadUserSettingInfo(String filePath)
         {
-            // SettingInfo is a struct, so ref aliases the static field itself; a copy would be
-            // discarded.
-            ref var s = ref SettingInfo;
-
-            s.OutputDirectory = (string)Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + ReleaseInfo.Company_Name + @"\" + ReleaseInfo.Product_Name + @"\Players\";
+            SettingInfo.OutputDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + ReleaseInfo.Company_Name + @"\" + ReleaseInfo.Product_Name + @"\Players\";
             // Loading happens after OutputDirectory is set, so a successful load can overwrite it;
             // on a missing file or failed load only SkinName and LanguageName are reset, keeping
             // the computed folder.
