@@ -153,10 +153,10 @@ namespace dradalor.Controls
             set { btnRect = value; }
         }
 
-        private bool MouDown;
+        private bool BtnMouseDown;
         private Point DownPoint;
-        private Int32 TemBtnLeft;
-        private Int32 BtnStrar;
+        private Int32 DownBtnLeft;
+        private Int32 BtnState;
         private Int32 videoSecond;
 
         //是否鼠标移动
@@ -259,7 +259,7 @@ namespace dradalor.Controls
 
             }
             //绘制按钮
-            switch (this.BtnStrar)
+            switch (this.BtnState)
             {
                 case 0:
                     // All three states take their source rectangle from PlanBtnNol's size.
@@ -284,10 +284,10 @@ namespace dradalor.Controls
             if (this.BtnRect.Contains(e.X, e.Y) == true)
             {
                 this.DownPoint = new Point(e.X, e.Y);
-                this.MouDown = true;
+                this.BtnMouseDown = true;
                 // The left edge at press time is kept so each move measures from the press point
                 // and the cursor keeps its grip on the thumb.
-                this.TemBtnLeft = this.BtnRect.Left;
+                this.DownBtnLeft = this.BtnRect.Left;
                 this.Invalidate();
                 isMove = false;
             }
@@ -302,13 +302,13 @@ namespace dradalor.Controls
             // After a drag, MouseMove has already placed the thumb, so the release only ends the
             // drag. Otherwise the thumb is placed from the press point and left edge saved by the
             // last press on it.
-            if (this.MouDown == true)
+            if (this.BtnMouseDown == true)
             {
-                this.MouDown = false;
+                this.BtnMouseDown = false;
             }
             else
             {
-                Point pnt = new Point(this.TemBtnLeft + (e.X - this.DownPoint.X), this.BtnRect.Top);
+                Point pnt = new Point(this.DownBtnLeft + (e.X - this.DownPoint.X), this.BtnRect.Top);
                 if (pnt.X < 0)
                 {
                     pnt.X = 0;
@@ -340,20 +340,20 @@ namespace dradalor.Controls
         /// <param name="e"></param>
         private void ProgressBar_MouseMove(object sender, MouseEventArgs e)
         {
-            // BtnStrar picks the thumb image: 0 normal, 1 hover, 2 pressed.
+            // BtnState picks the thumb image: 0 normal, 1 hover, 2 pressed.
             if (this.BtnRect.Contains(e.X, e.Y) == true)
             {
-                this.BtnStrar = 1;
+                this.BtnState = 1;
             }
             else
             {
-                this.BtnStrar = 0;
+                this.BtnState = 0;
             }
-            if (this.MouDown == true)
+            if (this.BtnMouseDown == true)
             {
                 // Keeps the thumb within 0..Width - thumb width, e.g. 0..83 for Width 100 and a 17
                 // pixel thumb.
-                Point pnt = new Point(this.TemBtnLeft + (e.X - this.DownPoint.X), this.BtnRect.Top);
+                Point pnt = new Point(this.DownBtnLeft + (e.X - this.DownPoint.X), this.BtnRect.Top);
                 if (pnt.X < 0)
                 {
                     pnt.X = 0;
@@ -365,7 +365,7 @@ namespace dradalor.Controls
                 this.BtnRect = new Rectangle(pnt, new Size(this.BtnRect.Width, this.BtnRect.Height));
                 // While dragging, the pressed image wins even when the cursor has slipped off the
                 // thumb.
-                this.BtnStrar = 2;
+                this.BtnState = 2;
             }
             // Repaints on every move so the hover image follows the cursor.
             this.Invalidate();
@@ -378,7 +378,7 @@ namespace dradalor.Controls
     /// <param name="e"></param>
         private void PlayProgressBar_MouseLeave(object sender, EventArgs e)
         {
-            this.BtnStrar = 0;
+            this.BtnState = 0;
             this.Invalidate();
         }
         /// <summary>
