@@ -144,7 +144,7 @@ namespace DataRecovery.Tests
             grid.CurrentCell = grid.Rows[0].Cells["colIsPath"];
             grid.Rows[0].Cells["colIsPath"].Value = false;
             string uncheckedFile = (string)grid.Rows[0].Cells["FILESNAME"].Value;
-            TestUtil.Call(form, "viewControl1_CurrentCellDirtyStateChanged", grid, EventArgs.Empty);
+            TestUtil.Call(form, "ModeView_CurrentCellDirtyStateChanged", grid, EventArgs.Empty);
             Assert.AreEqual(CheckBoxState.UNDIFINETD, form.Path_Tree._NodeStateDict[docs]);
             Assert.AreEqual(1, files.Select("FILEISPATH = 'False'").Length);
 

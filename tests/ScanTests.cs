@@ -49,7 +49,7 @@ namespace DataRecovery.Tests
             // An empty partition ends at full progress.
             Directory.CreateDirectory(Path.Combine(disks, "disk1", "F"));
             form = ScanUtil.Scan(SeachMode_Enum.RAW_MODE, 3);
-            TestUtil.Call(form, "timer1_Tick", null, System.EventArgs.Empty);
+            TestUtil.Call(form, "ShowTopPanelInfo_Tick_Tick", null, System.EventArgs.Empty);
             Assert.AreEqual("100 %", TestUtil.Field<Control>(form, "progress_Label").Text);
         }
 
@@ -186,7 +186,7 @@ namespace DataRecovery.Tests
                 TestUtil.Call(form, "Path_Tree_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(folder, MouseButtons.Left, 1, 0, 0));
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["FILESNAME"].Value == name);
                 row.Selected = true;
-                TestUtil.Call(form, "viewControl1_CellContentClick", null, new DataGridViewCellEventArgs(3, row.Index));
+                TestUtil.Call(form, "ModeView_CellClick", null, new DataGridViewCellEventArgs(3, row.Index));
                 return error.Text;
             };
             preview("readme.txt");

@@ -82,7 +82,7 @@ namespace brileDex.client.DataRecovery
 
 
         #region " Mouse Events "
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void About_MouseMove(object sender, MouseEventArgs e)
         {
             // The form has no border, so dragging by mouse is the only way to move it.
             if (isMouseDown)
@@ -95,7 +95,7 @@ namespace brileDex.client.DataRecovery
                 Location = mousePos;
             }
         }
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void About_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -104,7 +104,7 @@ namespace brileDex.client.DataRecovery
                 isMouseDown = false;
             }
         }
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void About_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -117,7 +117,7 @@ namespace brileDex.client.DataRecovery
         }
 
         #endregion 鼠标或键盘事件
-        private void ExitBtn_Click(object sender, EventArgs e)
+        private void Close_Button_Click(object sender, EventArgs e)
         {
             // Set before Close() so the FormClosing handler lets this close through without the
             // quit prompt.
@@ -214,7 +214,7 @@ namespace brileDex.client.DataRecovery
             this.Close_Button.TabIndex = 121;
             this.Close_Button.TabStop = false;
             this.Close_Button.UpImage = null;
-            this.Close_Button.Click += new System.EventHandler(this.ExitBtn_Click);
+            this.Close_Button.Click += new System.EventHandler(this.Close_Button_Click);
             // 
             // Title_Label
             // 
@@ -301,9 +301,9 @@ namespace brileDex.client.DataRecovery
             this.Text = "About";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.About_FormClosing);
             this.Load += new System.EventHandler(this.About_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.About_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.About_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.About_MouseUp);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.Support_LinkLabel, 0);
             this.Controls.SetChildIndex(this.HomePage_LinkLabel, 0);

@@ -58,9 +58,9 @@ namespace brileDex.client.DataRecovery
             this.Drive_Tree.SelectedImageIndex = 0;
             this.Drive_Tree.Size = new System.Drawing.Size(114, 229);
             this.Drive_Tree.TabIndex = 0;
-            this.Drive_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.Drive_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.Drive_Tree_BeforeSelect);
             this.Drive_Tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.Drive_Tree_NodeMouseClick);
-            this.Drive_Tree.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.Drive_Tree.Leave += new System.EventHandler(this.Drive_Tree_Leave);
             // 
             // imageList1
             // 
@@ -259,11 +259,11 @@ namespace brileDex.client.DataRecovery
             this.Name = "ChooseDrive";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select Partition";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.About_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ChooseDrive_FormClosing);
             this.Load += new System.EventHandler(this.ChooseDrive_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ChooseDrive_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ChooseDrive_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ChooseDrive_MouseUp);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.FilterFile_Button, 0);
             this.Controls.SetChildIndex(this.Drive_Tree, 0);

@@ -329,7 +329,7 @@ namespace brileDex.client.DataRecovery
      
         
   
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -341,7 +341,7 @@ namespace brileDex.client.DataRecovery
         }
 
       
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -350,7 +350,7 @@ namespace brileDex.client.DataRecovery
 
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void ChooseDrive_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -405,7 +405,7 @@ namespace brileDex.client.DataRecovery
             this.Close();
         }
 
-        private void treeView1_Leave(object sender, EventArgs e)
+        private void Drive_Tree_Leave(object sender, EventArgs e)
         {
             if (this.Drive_Tree.SelectedNode != null)
             {
@@ -416,7 +416,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void Drive_Tree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             if (this.Drive_Tree.SelectedNode != null)
             {
@@ -429,7 +429,7 @@ namespace brileDex.client.DataRecovery
         /// Any close not started by the Close or Home buttons asks for confirmation. Declining
         /// cancels the close, and accepting ends the whole process, not just this window.
         /// </summary>
-        private void About_FormClosing(object sender, FormClosingEventArgs e)
+        private void ChooseDrive_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!isClickBox)
             {

@@ -41,7 +41,7 @@ namespace brileDex.client.DataRecovery
         #region 窗体移动
         private Point mouseOffset;
         private bool isMouseDown = false;
-        private void MainForm_MouseMove(object sender, MouseEventArgs e)
+        private void ChooseFileType_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -51,7 +51,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseUp(object sender, MouseEventArgs e)
+        private void ChooseFileType_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -59,7 +59,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void ChooseFileType_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -240,7 +240,7 @@ namespace brileDex.client.DataRecovery
             this.Close();
         }
 
-        private void triStateTreeViewCtrl1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void FilterFile_TreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Parent != null)
             {
@@ -255,7 +255,7 @@ namespace brileDex.client.DataRecovery
             FilterFile_TreeView.SelectedNode = e.Node;
         }
 
-        private void triStateTreeViewCtrl1_myClick(TriStateTreeView.New_EventArgs e)
+        private void FilterFile_TreeView_myClick(TriStateTreeView.New_EventArgs e)
         {
             e.IsCanClick = true;
         }
@@ -442,8 +442,8 @@ namespace brileDex.client.DataRecovery
             this.FilterFile_TreeView.Size = new System.Drawing.Size(321, 264);
             this.FilterFile_TreeView.TabIndex = 20;
             this.FilterFile_TreeView.TreeNodeFileCount = 1;
-            this.FilterFile_TreeView.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.triStateTreeViewCtrl1_myClick);
-            this.FilterFile_TreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.triStateTreeViewCtrl1_NodeMouseClick);
+            this.FilterFile_TreeView.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.FilterFile_TreeView_myClick);
+            this.FilterFile_TreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.FilterFile_TreeView_NodeMouseClick);
             // 
             // imageList2
             // 
@@ -511,9 +511,9 @@ namespace brileDex.client.DataRecovery
             this.Text = "ChooseFileType";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ChooseFileType_FormClosing);
             this.Load += new System.EventHandler(this.ChooseFileType_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ChooseFileType_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ChooseFileType_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ChooseFileType_MouseUp);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.FilterFile_TreeView, 0);
             this.Controls.SetChildIndex(this.Selected_Button, 0);

@@ -63,7 +63,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void ShowTopPanelInfo_Tick_Tick(object sender, EventArgs e)
         {
             ParamLists.progressValue = (int)ffPlayer.NativeMethods.doremisDrcoveryGetProgressValue();
             if (searchType == SeachMode_Enum.BASE_MODE)
@@ -190,7 +190,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void viewControl1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void ModeView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex <= 0)
             {
@@ -427,7 +427,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void viewControl1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void ModeView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Only column 2 sorts, by FILEFACTSIZE. Clicking any other column resets the direction
             // to ascending and hides the sort arrow.
@@ -505,7 +505,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void viewControl1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void ModeView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             // Check changes in the grid are only synced back to the trees after the search has
             // finished.

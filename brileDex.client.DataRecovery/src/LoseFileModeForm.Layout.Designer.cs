@@ -166,7 +166,7 @@ namespace brileDex.client.DataRecovery
             // ShowTopPanelInfo_Tick
             // 
             this.ShowTopPanelInfo_Tick.Interval = 250;
-            this.ShowTopPanelInfo_Tick.Tick += new System.EventHandler(this.timer1_Tick);
+            this.ShowTopPanelInfo_Tick.Tick += new System.EventHandler(this.ShowTopPanelInfo_Tick_Tick);
             // 
             // imageList1
             // 
@@ -490,8 +490,8 @@ namespace brileDex.client.DataRecovery
             this.RAWMode_View.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.RAWMode_View.Size = new System.Drawing.Size(633, 253);
             this.RAWMode_View.TabIndex = 17;
-            this.RAWMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.viewControl1_CellContentClick);
-            this.RAWMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.viewControl1_CurrentCellDirtyStateChanged);
+            this.RAWMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ModeView_CellClick);
+            this.RAWMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.ModeView_CurrentCellDirtyStateChanged);
             // 
             // RawFileCheck
             // 
@@ -623,9 +623,9 @@ namespace brileDex.client.DataRecovery
             this.BaseMode_View.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.BaseMode_View.Size = new System.Drawing.Size(633, 253);
             this.BaseMode_View.TabIndex = 16;
-            this.BaseMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.viewControl1_CellContentClick);
-            this.BaseMode_View.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.viewControl1_ColumnHeaderMouseClick);
-            this.BaseMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.viewControl1_CurrentCellDirtyStateChanged);
+            this.BaseMode_View.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ModeView_CellClick);
+            this.BaseMode_View.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.ModeView_ColumnHeaderMouseClick);
+            this.BaseMode_View.CurrentCellDirtyStateChanged += new System.EventHandler(this.ModeView_CurrentCellDirtyStateChanged);
             // 
             // colIsFileType
             // 
@@ -916,9 +916,9 @@ namespace brileDex.client.DataRecovery
             this.Path_Tree.TreeNodeFileCount = 1;
             this.Path_Tree.CheckBoxStateChanged += new System.EventHandler<TriStateTreeView.CheckBoxStateChangedEventArgs>(this.Path_Tree_CheckBoxStateChanged);
             this.Path_Tree.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.Path_Tree_myClick);
-            this.Path_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.Path_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.Tree_BeforeSelect);
             this.Path_Tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.Path_Tree_NodeMouseClick);
-            this.Path_Tree.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.Path_Tree.Leave += new System.EventHandler(this.Tree_Leave);
             // 
             // Resume_Button
             // 
@@ -1117,9 +1117,9 @@ namespace brileDex.client.DataRecovery
             this.FileType_Tree.TreeNodeFileCount = 1;
             this.FileType_Tree.CheckBoxStateChanged += new System.EventHandler<TriStateTreeView.CheckBoxStateChangedEventArgs>(this.FileType_Tree_CheckBoxStateChanged);
             this.FileType_Tree.myClick += new TriStateTreeView.TriStateTreeView.NewClick(this.FileType_Tree_myClick);
-            this.FileType_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeView1_BeforeSelect);
+            this.FileType_Tree.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.Tree_BeforeSelect);
             this.FileType_Tree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.FileType_Tree_NodeMouseClick);
-            this.FileType_Tree.Leave += new System.EventHandler(this.treeView1_Leave);
+            this.FileType_Tree.Leave += new System.EventHandler(this.Tree_Leave);
             // 
             // RawMode_Tick
             // 
@@ -1182,9 +1182,9 @@ namespace brileDex.client.DataRecovery
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LoseFileModeForm_FormClosing);
             this.Load += new System.EventHandler(this.LoseFileMode_Load);
             this.Shown += new System.EventHandler(this.LoseFileMode_Shown);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LoseFileModeForm_MouseUp);
             this.Controls.SetChildIndex(this.Show_Panel, 0);
             this.Controls.SetChildIndex(this.Filter_Panel, 0);
             this.Controls.SetChildIndex(this.Close_Button, 0);

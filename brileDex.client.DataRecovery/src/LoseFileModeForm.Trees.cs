@@ -468,7 +468,7 @@ namespace brileDex.client.DataRecovery
         /// <summary>
         /// Keeps the selected node highlighted when the tree loses focus.
         /// </summary>
-        private void treeView1_Leave(object sender, EventArgs e)
+        private void Tree_Leave(object sender, EventArgs e)
         {
             TriStateTreeViewCtrl tree = sender as TriStateTreeViewCtrl;
             if (tree != null && tree.SelectedNode != null)
@@ -481,7 +481,7 @@ namespace brileDex.client.DataRecovery
         /// <summary>
         /// Removes that highlight from the old node before the selection moves.
         /// </summary>
-        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        private void Tree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
             TriStateTreeViewCtrl tree = sender as TriStateTreeViewCtrl;
             if (tree != null && tree.SelectedNode != null)

@@ -235,7 +235,7 @@ namespace brileDex.client.DataRecovery
 			timer_AddDataModifyNodeText.Start();
 		}
 
-		private void MainForm_MouseMove(object sender, MouseEventArgs e)
+		private void LoseFileModeForm_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (isMouseDown)
 			{
@@ -245,7 +245,7 @@ namespace brileDex.client.DataRecovery
 			}
 		}
 
-		private void MainForm_MouseUp(object sender, MouseEventArgs e)
+		private void LoseFileModeForm_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -253,7 +253,7 @@ namespace brileDex.client.DataRecovery
 			}
 		}
 
-		private void MainForm_MouseDown(object sender, MouseEventArgs e)
+		private void LoseFileModeForm_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{

@@ -284,7 +284,7 @@ namespace brileDex.client.DataRecovery
             this.Close_Button.TabIndex = 21;
             this.Close_Button.TabStop = false;
             this.Close_Button.UpImage = null;
-            this.Close_Button.Click += new System.EventHandler(this.imageButton1_Click);
+            this.Close_Button.Click += new System.EventHandler(this.Close_Button_Click);
             // 
             // ITunes_Button
             // 

@@ -52,11 +52,11 @@ namespace brileDex.client.DataRecovery
         {
             FormHand = this.Handle;
             UpdateTitleMiddle();
-            ReadDelegate rd = new ReadDelegate(FillDataTable);
+            ReadDelegate rd = new ReadDelegate(CheckForUpdate);
             rd.BeginInvoke(null, null);
         }
 
-        private void FillDataTable()
+        private void CheckForUpdate()
         {
             // Has new version?
             if (SysUp.NeedUpdate())
@@ -144,7 +144,7 @@ namespace brileDex.client.DataRecovery
             }
         }
 
-        private void imageButton1_Click(object sender, EventArgs e)
+        private void Close_Button_Click(object sender, EventArgs e)
         {
             if(MsgBox.Show("Warning", "\r\n\r\n\r\n\r\nDo you want to quit the program?", 9))
             {

@@ -161,7 +161,7 @@ namespace brileDex.client.DataRecovery
 			base.ShowIcon = false;
 			base.ShowInTaskbar = false;
 			base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Load += new global::System.EventHandler(this.Loading_Load);
+			this.Load += new global::System.EventHandler(this.Recovery_Load);
 			base.Controls.SetChildIndex(this.pic_main, 0);
 			base.Controls.SetChildIndex(this.FileCountTitle_Label, 0);
 			base.Controls.SetChildIndex(this.FileCount_Label, 0);
@@ -216,7 +216,7 @@ namespace brileDex.client.DataRecovery
 			this.Close_Button.Parent = this.pic_main;
 		}
 
-		private void Loading_Load(object sender, EventArgs e)
+		private void Recovery_Load(object sender, EventArgs e)
 		{
 			try
 			{

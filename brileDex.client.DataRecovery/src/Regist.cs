@@ -331,9 +331,9 @@ namespace brileDex.client.DataRecovery
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Regist";
             this.Load += new System.EventHandler( this.Regist_Load );
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler( this.MainForm_MouseDown );
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler( this.MainForm_MouseMove );
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler( this.MainForm_MouseUp );
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler( this.Regist_MouseDown );
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler( this.Regist_MouseMove );
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler( this.Regist_MouseUp );
             this.Controls.SetChildIndex( this.Title_Label, 0 );
             this.Controls.SetChildIndex( this.pic_main, 0 );
             this.Controls.SetChildIndex( this.First_Label, 0 );
@@ -398,7 +398,7 @@ namespace brileDex.client.DataRecovery
            
         }
 
-        private void MainForm_MouseMove( object sender, MouseEventArgs e )
+        private void Regist_MouseMove( object sender, MouseEventArgs e )
         {
             if( isMouseDown )
             {
@@ -409,14 +409,14 @@ namespace brileDex.client.DataRecovery
                 Location = mousePos;
             }
         }
-        private void MainForm_MouseUp( object sender, MouseEventArgs e )
+        private void Regist_MouseUp( object sender, MouseEventArgs e )
         {
             if( e.Button == MouseButtons.Left )
             {
                 isMouseDown = false;
             }
         }
-        private void MainForm_MouseDown( object sender, MouseEventArgs e )
+        private void Regist_MouseDown( object sender, MouseEventArgs e )
         {
             if( e.Button == MouseButtons.Left )
             {
