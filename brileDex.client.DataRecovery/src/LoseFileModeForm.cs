@@ -112,42 +112,24 @@ namespace brileDex.client.DataRecovery
 				btUnrecovery = Resources.UnRecovery;
 				btCanReCovery = Resources.CanRecovery;
 				btMayBeReCovery = Resources.MaybeRecovery;
-				DataColumn dataColumn = new DataColumn("FILEINDEX", typeof(ulong));
-				DataColumn dataColumn2 = new DataColumn("FILESNAME", Type.GetType("System.String"));
-				DataColumn dataColumn3 = new DataColumn("FILEVISSIZE", typeof(long));
-				DataColumn dataColumn4 = new DataColumn("FILESPATH", Type.GetType("System.String"));
-				DataColumn dataColumn5 = new DataColumn("FILESIZE", Type.GetType("System.String"));
-				DataColumn dataColumn6 = new DataColumn("CREATETIME", Type.GetType("System.String"));
-				DataColumn dataColumn7 = new DataColumn("MODIFIEDTIME", Type.GetType("System.String"));
-				DataColumn dataColumn8 = new DataColumn("STATUS", Type.GetType("System.String"));
-				DataColumn dataColumn9 = new DataColumn("FILESVISPATH", Type.GetType("System.String"));
-				DataColumn dataColumn10 = new DataColumn("FILEEXTENSION", typeof(string));
-				DataColumn dataColumn11 = new DataColumn("FILEEXTENSIONID", typeof(int));
-				DataColumn dataColumn12 = new DataColumn("FILEPARENTEXTENSIONID", typeof(int));
-				new DataColumn("FILENODEID", typeof(long));
-				DataColumn dataColumn13 = new DataColumn("FILEFACTSIZE", typeof(long));
-				DataColumn dataColumn14 = new DataColumn("FILEIMAGE", typeof(Bitmap));
-				DataColumn dataColumn15 = new DataColumn("FILEFILTER", typeof(string));
-				DataColumn dataColumn16 = new DataColumn("FILEISPATH", typeof(bool));
-				DataColumn dataColumn17 = new DataColumn("FILEISFILETYPE", typeof(bool));
 				dtBaseModeFileInfo = new DataTable("BaseModeFiles");
-				dtBaseModeFileInfo.Columns.Add(dataColumn14);
-				dtBaseModeFileInfo.Columns.Add(dataColumn2);
-				dtBaseModeFileInfo.Columns.Add(dataColumn5);
-				dtBaseModeFileInfo.Columns.Add(dataColumn4);
-				dtBaseModeFileInfo.Columns.Add(dataColumn6);
-				dtBaseModeFileInfo.Columns.Add(dataColumn7);
-				dtBaseModeFileInfo.Columns.Add(dataColumn8);
-				dtBaseModeFileInfo.Columns.Add(dataColumn9);
-				dtBaseModeFileInfo.Columns.Add(dataColumn10);
-				dtBaseModeFileInfo.Columns.Add(dataColumn3);
-				dtBaseModeFileInfo.Columns.Add(dataColumn11);
-				dtBaseModeFileInfo.Columns.Add(dataColumn);
-				dtBaseModeFileInfo.Columns.Add(dataColumn12);
-				dtBaseModeFileInfo.Columns.Add(dataColumn13);
-				dtBaseModeFileInfo.Columns.Add(dataColumn15);
-				dtBaseModeFileInfo.Columns.Add(dataColumn17);
-				dtBaseModeFileInfo.Columns.Add(dataColumn16);
+				dtBaseModeFileInfo.Columns.Add("FILEIMAGE", typeof(Bitmap));
+				dtBaseModeFileInfo.Columns.Add("FILESNAME", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILESIZE", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILESPATH", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("CREATETIME", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("MODIFIEDTIME", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("STATUS", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILESVISPATH", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILEEXTENSION", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILEVISSIZE", typeof(long));
+				dtBaseModeFileInfo.Columns.Add("FILEEXTENSIONID", typeof(int));
+				dtBaseModeFileInfo.Columns.Add("FILEINDEX", typeof(ulong));
+				dtBaseModeFileInfo.Columns.Add("FILEPARENTEXTENSIONID", typeof(int));
+				dtBaseModeFileInfo.Columns.Add("FILEFACTSIZE", typeof(long));
+				dtBaseModeFileInfo.Columns.Add("FILEFILTER", typeof(string));
+				dtBaseModeFileInfo.Columns.Add("FILEISFILETYPE", typeof(bool));
+				dtBaseModeFileInfo.Columns.Add("FILEISPATH", typeof(bool));
 				// FILEINDEX is the primary key, so adding two rows with the same index throws
 				// instead of creating a duplicate row.
 				dtBaseModeFileInfo.PrimaryKey = new DataColumn[1]
@@ -161,27 +143,17 @@ namespace brileDex.client.DataRecovery
 			}
 			else if (searchType == SeachMode_Enum.RAW_MODE)
 			{
-				DataColumn dataColumn18 = new DataColumn("FILEINDEX", typeof(ulong));
-				DataColumn dataColumn19 = new DataColumn("CHECK", Type.GetType("System.Boolean"));
-				DataColumn dataColumn20 = new DataColumn("FILESNAME", Type.GetType("System.String"));
-				DataColumn dataColumn21 = new DataColumn("FILEDISSIZE", typeof(string));
-				DataColumn dataColumn22 = new DataColumn("FILEVISSIZE", typeof(long));
-				DataColumn dataColumn23 = new DataColumn("FILETYPEID", typeof(long));
-				DataColumn dataColumn24 = new DataColumn("FILETYPENAME", typeof(string));
-				DataColumn dataColumn25 = new DataColumn("FILEPARENTTYPENAME", typeof(string));
-				DataColumn dataColumn26 = new DataColumn("FILEPARENTEXTENSIONID", typeof(string));
-				DataColumn dataColumn27 = new DataColumn("FILEFILTER", typeof(string));
 				dtRAWModeFileInfo = new DataTable("RAWModeFiles");
-				dtRAWModeFileInfo.Columns.Add(dataColumn19);
-				dtRAWModeFileInfo.Columns.Add(dataColumn18);
-				dtRAWModeFileInfo.Columns.Add(dataColumn20);
-				dtRAWModeFileInfo.Columns.Add(dataColumn21);
-				dtRAWModeFileInfo.Columns.Add(dataColumn22);
-				dtRAWModeFileInfo.Columns.Add(dataColumn23);
-				dtRAWModeFileInfo.Columns.Add(dataColumn24);
-				dtRAWModeFileInfo.Columns.Add(dataColumn25);
-				dtRAWModeFileInfo.Columns.Add(dataColumn27);
-				dtRAWModeFileInfo.Columns.Add(dataColumn26);
+				dtRAWModeFileInfo.Columns.Add("CHECK", typeof(bool));
+				dtRAWModeFileInfo.Columns.Add("FILEINDEX", typeof(ulong));
+				dtRAWModeFileInfo.Columns.Add("FILESNAME", typeof(string));
+				dtRAWModeFileInfo.Columns.Add("FILEDISSIZE", typeof(string));
+				dtRAWModeFileInfo.Columns.Add("FILEVISSIZE", typeof(long));
+				dtRAWModeFileInfo.Columns.Add("FILETYPEID", typeof(long));
+				dtRAWModeFileInfo.Columns.Add("FILETYPENAME", typeof(string));
+				dtRAWModeFileInfo.Columns.Add("FILEPARENTTYPENAME", typeof(string));
+				dtRAWModeFileInfo.Columns.Add("FILEFILTER", typeof(string));
+				dtRAWModeFileInfo.Columns.Add("FILEPARENTEXTENSIONID", typeof(string));
 				dtTempRawMode = dtRAWModeFileInfo.Clone();
 				dtRAWModeFileInfo.PrimaryKey = new DataColumn[1]
 				{
