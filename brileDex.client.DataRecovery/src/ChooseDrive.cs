@@ -247,7 +247,7 @@ namespace brileDex.client.DataRecovery
 
             // Node.Name holds the loop index set when the tree was filled. In Disk mode that index
             // restarts at zero for each disk, and the node's Tag tells the disk.
-            diskPartIndex = int.Parse(e.Node.Name.ToString());
+            diskPartIndex = int.Parse(e.Node.Name);
             if (e.Node.Parent != null)
                 e.Node.SelectedImageIndex = 1;
             else

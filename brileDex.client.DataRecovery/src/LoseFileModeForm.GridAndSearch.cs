@@ -458,7 +458,7 @@ namespace brileDex.client.DataRecovery
                         if (FileType_Tree.SelectedNode != null)
                         {
                             dtSort.DefaultView.RowFilter = "";
-                            dtSort.DefaultView.RowFilter = "FILEFILTER = '" + FileType_Tree.SelectedNode.Name.ToString().Replace("'", "''") + "'";
+                            dtSort.DefaultView.RowFilter = "FILEFILTER = '" + FileType_Tree.SelectedNode.Name.Replace("'", "''") + "'";
                         }
                         else
                         {

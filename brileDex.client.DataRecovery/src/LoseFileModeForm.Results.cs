@@ -35,7 +35,7 @@ namespace brileDex.client.DataRecovery
                 {
                     GetTreeByParentTree(null);
                     fileRootNode = new TreeNode();
-                    fileRootNode.Name = FindNode[0].Text.ToString() + "\\Invalid Path";
+                    fileRootNode.Name = FindNode[0].Text + "\\Invalid Path";
                     fileRootNode.Text = "Invalid Path";
                     fileRootNode.Tag = "";
                     filePathNodes.Add(FindNode[0].Nodes, fileRootNode);

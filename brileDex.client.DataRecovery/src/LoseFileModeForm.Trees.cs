@@ -180,7 +180,7 @@ namespace brileDex.client.DataRecovery
 
                     // Node Name is inserted between quotes without escaping, so it must not
                     // contain a single quote.
-                    tbSourceAddFile.DefaultView.RowFilter = "FILEFILTER = '" + e.Node.Name.ToString() + "'";
+                    tbSourceAddFile.DefaultView.RowFilter = "FILEFILTER = '" + e.Node.Name + "'";
 
                     // searchType, not the current visibility, decides which grid is shown and
                     // filled here.
@@ -617,9 +617,9 @@ namespace brileDex.client.DataRecovery
                                 // listSource maps a leaf node's Name to its rows. Each row is
                                 // found again by its FILEINDEX key, so FILEINDEX must be the
                                 // table's primary key.
-                                if (listSource.ContainsKey(tn.Name.ToString()))
+                                if (listSource.ContainsKey(tn.Name))
                                 {
-                                    List<DataRow> drs = listSource[tn.Name.ToString()];
+                                    List<DataRow> drs = listSource[tn.Name];
                                     foreach (DataRow dr in drs)
                                     {
                                         drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
@@ -632,9 +632,9 @@ namespace brileDex.client.DataRecovery
                                 FileType_Tree.SetNodeSatate(tn, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                             }
                         }
-                        else if (listSource.ContainsKey(tree.Name.ToString()))
+                        else if (listSource.ContainsKey(tree.Name))
                         {
-                            List<DataRow> drs = listSource[tree.Name.ToString()];
+                            List<DataRow> drs = listSource[tree.Name];
                             foreach (DataRow dr in drs)
                             {
                                 drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
@@ -647,9 +647,9 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    if (listSource.ContainsKey(e.Node.Name.ToString()))
+                    if (listSource.ContainsKey(e.Node.Name))
                     {
-                        List<DataRow> drs = listSource[e.Node.Name.ToString()];
+                        List<DataRow> drs = listSource[e.Node.Name];
                         foreach (DataRow dr in drs)
                         {
                             drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
@@ -680,9 +680,9 @@ namespace brileDex.client.DataRecovery
                     {
                         foreach (TreeNode tn in tree.Nodes)
                         {
-                            if (listSource.ContainsKey(tn.Name.ToString()))
+                            if (listSource.ContainsKey(tn.Name))
                             {
-                                List<DataRow> drs = listSource[tn.Name.ToString()];
+                                List<DataRow> drs = listSource[tn.Name];
                                 foreach (DataRow dr in drs)
                                 {
                                     drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
@@ -694,9 +694,9 @@ namespace brileDex.client.DataRecovery
                         }
                         continue;
                     }
-                    if (listSource.ContainsKey(tree.Name.ToString()))
+                    if (listSource.ContainsKey(tree.Name))
                     {
-                        List<DataRow> drs = listSource[tree.Name.ToString()];
+                        List<DataRow> drs = listSource[tree.Name];
                         foreach (DataRow dr in drs)
                         {
                             drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
@@ -708,9 +708,9 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                if (listSource.ContainsKey(e.Node.Name.ToString()))
+                if (listSource.ContainsKey(e.Node.Name))
                 {
-                    List<DataRow> drs = listSource[e.Node.Name.ToString()];
+                    List<DataRow> drs = listSource[e.Node.Name];
                     foreach (DataRow dr in drs)
                     {
                         drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
