@@ -348,7 +348,7 @@ namespace brileDex.client.DataRecovery
 			// the user decides; every branch that does not stop it must resume it, which only the
 			// cancelled-dialog branch does here.
 			ffPlayer.NativeMethods.doremisDrcoverySearchPause();
-			string text = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning" + Environment.NewLine + " results for recovery later?", 9);
+			string text = MsgBoxWithCancel.Show("Warning", "\r\n\r\n\r\nDo you want to save the scanning" + Environment.NewLine + " results for recovery later?", 9);
 			if (text == "Yes")
 			{
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -466,7 +466,7 @@ namespace brileDex.client.DataRecovery
 			}
 			if (!ParamLists.isSaveScan)
 			{
-				string text = MsgBoxQuXiao.QuXiaoShow("Warning", "\r\n\r\n\r\nDo you want to save the scanning results " + Environment.NewLine + "\rfor recovery later?", 7);
+				string text = MsgBoxWithCancel.Show("Warning", "\r\n\r\n\r\nDo you want to save the scanning results " + Environment.NewLine + "\rfor recovery later?", 7);
 				if (text == "Yes")
 				{
 					SaveFileDialog saveFileDialog = new SaveFileDialog();

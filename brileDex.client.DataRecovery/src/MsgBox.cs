@@ -17,12 +17,12 @@ namespace brileDex.client.DataRecovery
             return msg.isYES;
         }
     }
-      public static class MsgBoxQuXiao
+      public static class MsgBoxWithCancel
     {
         /// <summary>
         /// Returns the chosen answer as text, unlike Show, so callers can tell more than yes or no.
         /// </summary>
-        public static string QuXiaoShow(string MessageTitle,string MessageBody,int sType)
+        public static string Show(string MessageTitle,string MessageBody,int sType)
         {
             ShowMessage msg = new ShowMessage();
             msg.MessageTitle = MessageTitle;

@@ -24,7 +24,7 @@ namespace brileDex.client.DataRecovery
 			FaceOption.LoadLanguages(SysSettingInfo.LanguageDirectory);
 			FaceOption.LoadSkins(SysSettingInfo.SkinsDirectory);
 			// Another process with the same name ends this one after a notice.
-			if (Program.IsRuning())
+			if (Program.IsRunning())
 			{
 				MsgBox.Show("Information", "\r\n\r\n\r\n\r\nData Recovery is running!", 8);
 				return;
@@ -86,7 +86,7 @@ namespace brileDex.client.DataRecovery
 		/// <summary>
 		/// Matches by process name alone; any other process with that name counts.
 		/// </summary>
-		private static bool IsRuning()
+		private static bool IsRunning()
 		{
 			Process currentProcess = Process.GetCurrentProcess();
 			foreach (Process process in Process.GetProcessesByName(currentProcess.ProcessName))
