@@ -509,40 +509,35 @@ namespace brileDex.client.DataRecovery
 
                 // Assumes a node is selected and its Tag parses as an integer, otherwise this
                 // throws.
-                DataRow[] strBaser = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(FileType_Tree.SelectedNode.Tag.ToString()) + "'");
-                int iIndex = 0;
+                DataRow[] rows = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(FileType_Tree.SelectedNode.Tag.ToString()) + "'");
                 // A root node carries its check state down to the rows of each child's extension
                 // id. A child node updates only rows of its own id.
                 if (FileType_Tree.SelectedNode.Parent == null)
                 {
                     if (searchType == SeachMode_Enum.BASE_MODE)
                     {
-                        foreach (TreeNode VARIABLE in FileType_Tree.SelectedNode.Nodes)
+                        foreach (TreeNode childNode in FileType_Tree.SelectedNode.Nodes)
                         {
-                            DataRow[] strBaser1 = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(VARIABLE.Tag.ToString()) + "'");
-                            int iTSIndex = 0;
-                            foreach (DataRow rWithFileInfo in strBaser1)
+                            DataRow[] childRows = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(childNode.Tag.ToString()) + "'");
+                            foreach (DataRow rWithFileInfo in childRows)
                             {
-                                if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(VARIABLE.Tag.ToString()))
+                                if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(childNode.Tag.ToString()))
                                 {
                                     rWithFileInfo["FILEISFILETYPE"] = FileType_Tree.SelectedNode.Checked;
-                                    iTSIndex++;
                                 }
                             }
                         }
                     }
                     else
                     {
-                        foreach (TreeNode VARIABLE in FileType_Tree.SelectedNode.Nodes)
+                        foreach (TreeNode childNode in FileType_Tree.SelectedNode.Nodes)
                         {
-                            DataRow[] strBaser1 = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(VARIABLE.Tag.ToString()) + "'");
-                            int strNumber1 = 0;
-                            foreach (DataRow rWithFileInfo in strBaser1)
+                            DataRow[] childRows = dtBaseModeFileInfo.Select("FILEEXTENSIONID  = '" + int.Parse(childNode.Tag.ToString()) + "'");
+                            foreach (DataRow rWithFileInfo in childRows)
                             {
-                                if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(VARIABLE.Tag.ToString()))
+                                if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(childNode.Tag.ToString()))
                                 {
                                     rWithFileInfo["CHECK"] = FileType_Tree.SelectedNode.Checked;
-                                    strNumber1++;
                                 }
                             }
                         }
@@ -552,22 +547,20 @@ namespace brileDex.client.DataRecovery
                 {
                     if (searchType == SeachMode_Enum.BASE_MODE)
                     {
-                        foreach (DataRow rWithFileInfo in strBaser)
+                        foreach (DataRow rWithFileInfo in rows)
                         {
                             if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(FileType_Tree.SelectedNode.Tag.ToString()))
                             {
                                 rWithFileInfo["FILEISFILETYPE"] =FileType_Tree.SelectedNode.Checked;
-                                iIndex++;
                             }
                         }
                         return;
                     }
-                    foreach (DataRow rWithFileInfo in strBaser)
+                    foreach (DataRow rWithFileInfo in rows)
                     {
                         if (int.Parse(rWithFileInfo["FILEEXTENSIONID"].ToString()) == int.Parse(FileType_Tree.SelectedNode.Tag.ToString()))
                         {
                             rWithFileInfo["CHECK"] = FileType_Tree.SelectedNode.Checked;
-                            iIndex++;
                         }
                     }
                     return;
@@ -603,7 +596,7 @@ namespace brileDex.client.DataRecovery
 
 
 
-            DataRow drFileInfoList = null;
+            DataRow drFileInfo = null;
             if (searchType == SeachMode_Enum.BASE_MODE)
             {
                 if (e.Node.Nodes.Count > 0)
@@ -622,8 +615,8 @@ namespace brileDex.client.DataRecovery
                                     List<DataRow> drs = listSource[tn.Name];
                                     foreach (DataRow dr in drs)
                                     {
-                                        drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                                        drFileInfoList["FILEISFILETYPE"] = e.Node.Checked;
+                                        drFileInfo = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                                        drFileInfo["FILEISFILETYPE"] = e.Node.Checked;
                                     }
                                 }
 
@@ -637,8 +630,8 @@ namespace brileDex.client.DataRecovery
                             List<DataRow> drs = listSource[tree.Name];
                             foreach (DataRow dr in drs)
                             {
-                                drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                                drFileInfoList["FILEISFILETYPE"] = e.Node.Checked;
+                                drFileInfo = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                                drFileInfo["FILEISFILETYPE"] = e.Node.Checked;
                             }
                         }
                         FileType_Tree.SetNodeSatate(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
@@ -652,8 +645,8 @@ namespace brileDex.client.DataRecovery
                         List<DataRow> drs = listSource[e.Node.Name];
                         foreach (DataRow dr in drs)
                         {
-                            drFileInfoList = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                            drFileInfoList["FILEISFILETYPE"] = e.Node.Checked;
+                            drFileInfo = dtBaseModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                            drFileInfo["FILEISFILETYPE"] = e.Node.Checked;
                         }
                     }
                     // A leaf change updates its parent's and siblings' states so the parent can
@@ -685,8 +678,8 @@ namespace brileDex.client.DataRecovery
                                 List<DataRow> drs = listSource[tn.Name];
                                 foreach (DataRow dr in drs)
                                 {
-                                    drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                                    drFileInfoList["CHECK"] = e.Node.Checked;
+                                    drFileInfo = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                                    drFileInfo["CHECK"] = e.Node.Checked;
                                 }
                             }
 
@@ -699,8 +692,8 @@ namespace brileDex.client.DataRecovery
                         List<DataRow> drs = listSource[tree.Name];
                         foreach (DataRow dr in drs)
                         {
-                            drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                            drFileInfoList["CHECK"] = e.Node.Checked;
+                            drFileInfo = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                            drFileInfo["CHECK"] = e.Node.Checked;
                         }
                     }
                 }
@@ -713,8 +706,8 @@ namespace brileDex.client.DataRecovery
                     List<DataRow> drs = listSource[e.Node.Name];
                     foreach (DataRow dr in drs)
                     {
-                        drFileInfoList = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
-                        drFileInfoList["CHECK"] = e.Node.Checked;
+                        drFileInfo = dtRAWModeFileInfo.Rows.Find(dr["FILEINDEX"].ToString());
+                        drFileInfo["CHECK"] = e.Node.Checked;
                     }
                 }
                 FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
