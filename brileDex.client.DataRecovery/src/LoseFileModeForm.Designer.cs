@@ -236,7 +236,7 @@ namespace brileDex.client.DataRecovery
 
         private global::System.IO.MemoryStream ms;
 
-        private bool softType;
+        private bool sortDescending;
 
         private DataRow rowFileInfo = null;
 

@@ -78,9 +78,9 @@ namespace brileDex.client.DataRecovery
             }
             SpendTime = (int)ffPlayer.NativeMethods.doremisDrcoveryGetElapsedTime();
             ParamLists.time_spent = ParamLists.returnFullTimes(SpendTime);
-            if (ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == 2)
+            if (ffPlayer.NativeMethods.doremisDrcoveryGetStatus() == ffPlayer.NativeConstants.RECOVERY_STATUS_STOP)
             {
-                // Once the native status reads 2, the bar follows how far the UI has loaded the
+                // Once the native search has stopped, the bar follows how far the UI has loaded the
                 // found items. It is held at 99 until that ratio reaches 0.99. For example, 500 of
                 // 1000 items loaded shows 99, and 995 of 1000 shows 99. A search that found nothing
                 // has loaded all of it.
@@ -258,9 +258,9 @@ namespace brileDex.client.DataRecovery
                     return;
                 }
                 IntPtr itemBuffer = IntPtr.Zero;
-                // In these trees parent extension ID 5 is handled as text and 3 as pictures. Every
-                // other ID shows the cannot-preview message.
-                if (ParentID == 5)
+                // Documents are previewed as text and images as pictures. Every other group shows
+                // the cannot-preview message.
+                if (ParentID == (int)FilterFileType_Enum.FILTERFILETYPE_DOCUMENT)
                 {
                     //Text
                     itemBuffer = Marshal.AllocHGlobal(Convert.ToInt32(fileSize));
@@ -279,17 +279,14 @@ namespace brileDex.client.DataRecovery
                     using (MemoryStream stream = new MemoryStream())
                     {
                         stream.Write(textSourceData, 0, textSourceData.Length);
-                        long length = stream.Length;
 
                         //byte 转为string撕裂编码问题
-                        byte[] buffer = stream.ToArray();
                         // The bytes are decoded as UTF-8 and then re-encoded as ISO-8859-1. Any
                         // character outside Latin-1, including U+FFFD from invalid UTF-8, becomes
                         // '?' (63). checkBytes then rejects the file, so only plain Latin-1 text
                         // gets a preview.
                         string result = System.Text.Encoding.UTF8.GetString(textSourceData, 0, textSourceData.Length);
-                        byte[] resultBytes = null;
-                        resultBytes = Encoding.GetEncoding("iso8859-1").GetBytes(result);
+                        byte[] resultBytes = Encoding.GetEncoding("iso8859-1").GetBytes(result);
                         stream.Flush();
                         if (checkBytes(resultBytes) != 1)
                         {
@@ -320,7 +317,7 @@ namespace brileDex.client.DataRecovery
                     }
 
                 }
-                else if (ParentID == 3)
+                else if (ParentID == (int)FilterFileType_Enum.FILTERFILETYPE_IMAGE)
                 {
                     //Pic
                     itemBuffer = Marshal.AllocHGlobal(Convert.ToInt32(fileSize));
@@ -472,7 +469,7 @@ namespace brileDex.client.DataRecovery
 
                     DataView dataViewSort = dtSort.DefaultView;
                     string sortStr = "";
-                    if (softType)
+                    if (sortDescending)
                     {
                         sortStr = "FILEFACTSIZE DESC";
                         ShowSoft_PicBox.Image = brileDex.client.DataRecovery.Properties.Resources.Downsoft;
@@ -494,13 +491,13 @@ namespace brileDex.client.DataRecovery
                     }
                     // The direction alternates on each click. The first click sorts ascending, the
                     // next descending.
-                    softType = !softType;
+                    sortDescending = !sortDescending;
                 }
 
             }
             else
             {
-                softType = false;
+                sortDescending = false;
                 ShowSoft_PicBox.Visible = false;
             }
         }
@@ -509,10 +506,6 @@ namespace brileDex.client.DataRecovery
         {
             // Check changes in the grid are only synced back to the trees after the search has
             // finished.
-            if (!ParamLists.checkSearchFileIsFinished)
-            {
-                return;
-            }
             if (!ParamLists.checkSearchFileIsFinished)
             {
                 return;
@@ -542,17 +535,16 @@ namespace brileDex.client.DataRecovery
             // toggle, so CheckFile holds the new state.
             if (dgv.Rows.Count == 1)
             {
-                Boolean IsCheck = CheckFile;
                 if (FileType_Tree.Visible)
                 {
-                    FileType_Tree.SelectedNode.Checked = IsCheck;
+                    FileType_Tree.SelectedNode.Checked = CheckFile;
                     FileType_Tree.SetNodeSatate(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 else
                 {
                     Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                    Path_Tree.SelectedNode.Checked = IsCheck;
+                    Path_Tree.SelectedNode.Checked = CheckFile;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 return;
@@ -664,67 +656,65 @@ namespace brileDex.client.DataRecovery
         }
         private void SearchFile(object o)
         {
-            ulong Count1 = 0;
-            ulong Count2 = 1;
+            ulong lastCount = 0;
+            ulong searchCount = 1;
             ParamLists.totalSize = 0;
             // Keys start at 1. The loaders pre-increment from itemInfoIndex, so the first item
             // read is at key 1.
             ParamLists.FileCount = 1;
             fileCount = 1;
             ParamLists.DicfileItem1 = new Dictionary<int, Recovery_FileItemInfo>();
-            Recovery_FileItemInfo debug = new Recovery_FileItemInfo();
+            Recovery_FileItemInfo itemInfo = new Recovery_FileItemInfo();
             IntPtr ptr = IntPtr.Zero;
             while (CanLoop)
             {
                 // The status is read before the count, so a search that ends after this read still
                 // has its last entries read on the next pass.
                 int status = ffPlayer.NativeMethods.doremisDrcoveryGetStatus();
-                Count2 = ffPlayer.NativeMethods.doremisDrcoveryCurrentSearchCount();
-                if (Count2 > Count1)
+                searchCount = ffPlayer.NativeMethods.doremisDrcoveryCurrentSearchCount();
+                if (searchCount > lastCount)
                 {
                     #region 显示
-                    int SearchFileCount = fileCount;
-                    // Reads every entry the native search has reported so far, up to Count2.
-                    while (fileCount < (int)Count2)
+                    // Reads every entry the native search has reported so far, up to searchCount.
+                    while (fileCount < (int)searchCount)
                     {
                         ptr = IntPtr.Zero;
                         ffPlayer.NativeMethods.doremisDrcoveryGetSearchIndexdata(ref ptr, (ulong)fileCount);
-                        debug = (Recovery_FileItemInfo)Marshal.PtrToStructure(ptr, typeof(Recovery_FileItemInfo));
+                        itemInfo = (Recovery_FileItemInfo)Marshal.PtrToStructure(ptr, typeof(Recovery_FileItemInfo));
                         // When every type is searched, the dictionary key is fileCount, so keys
                         // follow the native index. When filtering, keys come from
                         // ParamLists.FileCount, which only advances on a match, so the keys stay
                         // dense even though fileCount skips entries.
                         if (ParamLists.isSeacrchAllFileType)
                         {
-                            ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(debug.extension);
+                            ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
 
                             ParamLists.FileCount = fileCount + 1;
                             lock (ParamLists.DicfileItem1)
                             {
-                                ParamLists.DicfileItem1.Add(fileCount, debug);
+                                ParamLists.DicfileItem1.Add(fileCount, itemInfo);
                             }
                             fileCount++;
                         }
                         else
                         {
-                            if (ParamLists.DicCheckFilterFileExtension.ContainsValue(debug.extension))
+                            if (ParamLists.DicCheckFilterFileExtension.ContainsValue(itemInfo.extension))
                             {
-                                ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(debug.extension);
+                                ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
 
                                 lock (ParamLists.DicfileItem1)
                                 {
-                                    ParamLists.DicfileItem1.Add(ParamLists.FileCount, debug);
+                                    ParamLists.DicfileItem1.Add(ParamLists.FileCount, itemInfo);
                                 }
                                 ParamLists.FileCount += 1;
                             }
                             fileCount++;
                         }
-                        SearchFileCount++;
                     }
                     #endregion
                 }
                 // 跳出循环
-                if (status == 2 && itemInfoIndex >= ParamLists.DicfileItem1.Count - 1000)
+                if (status == ffPlayer.NativeConstants.RECOVERY_STATUS_STOP && itemInfoIndex >= ParamLists.DicfileItem1.Count - 1000)
                 {
                     if (itemInfoIndex >= ParamLists.DicfileItem1.Count)
                     {
@@ -741,32 +731,32 @@ namespace brileDex.client.DataRecovery
                     Thread.Sleep(10);
                 }
 
-                Count1 = Count2;
+                lastCount = searchCount;
             }
         }
         private void LoadBaseModeItemInfo(object DicItemInfo)
         {
-            Dictionary<int, Recovery_FileItemInfo> DicItemInfo1 = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
+            Dictionary<int, Recovery_FileItemInfo> items = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
             int index = itemInfoIndex;
             if (!ParamLists.isSeacrchAllFileType)
             {
-                while (index < DicItemInfo1.Count - 1)
+                while (index < items.Count - 1)
                 {
                     index++;
                     itemInfoIndex = index;
-                    itemInfoSize += DicItemInfo1[index].file_Size;
-                    int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(DicItemInfo1[index].extension);
+                    itemInfoSize += items[index].file_Size;
+                    int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(items[index].extension);
                     fileTypeNodes.Clear();
                     filePathNodes.Clear();
-                    SetFileTypeTreeNode(ParentType, DicItemInfo1[index].extension.ToLower());
-                    LoadTreeNode(DicItemInfo1[index], index, ParentType);
+                    SetFileTypeTreeNode(ParentType, items[index].extension.ToLower());
+                    LoadTreeNode(items[index], index, ParentType);
                     AddTreeNodeByFile();
                 }
                 File_label.Text = itemInfoIndex.ToString();
             }
             else
             {
-                if (index < ParamLists.DicfileItem1.Count && DicItemInfo1.Count > 417 && index + 417 < ParamLists.DicfileItem1.Count)
+                if (index < ParamLists.DicfileItem1.Count && items.Count > 417 && index + 417 < ParamLists.DicfileItem1.Count)
                 {
                     BaseMode_Tick.Enabled = true;
                     try
@@ -775,12 +765,12 @@ namespace brileDex.client.DataRecovery
                         {
                             index++;
                             itemInfoIndex = index;
-                            itemInfoSize += DicItemInfo1[index].file_Size;
-                            int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(DicItemInfo1[index].extension);
+                            itemInfoSize += items[index].file_Size;
+                            int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(items[index].extension);
                             fileTypeNodes.Clear();
                             filePathNodes.Clear();
-                            SetFileTypeTreeNode(ParentType, DicItemInfo1[index].extension.ToLower());
-                            LoadTreeNode(DicItemInfo1[index], index, ParentType);
+                            SetFileTypeTreeNode(ParentType, items[index].extension.ToLower());
+                            LoadTreeNode(items[index], index, ParentType);
                             AddTreeNodeByFile();
                         }
                         File_label.Text = itemInfoIndex.ToString();
@@ -796,21 +786,21 @@ namespace brileDex.client.DataRecovery
         }
         private void LoadRawModeItemInfo(object DicItemInfo)
         {
-            Dictionary<int, Recovery_FileItemInfo> DicItemInfo1 = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
+            Dictionary<int, Recovery_FileItemInfo> items = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
             int index = itemInfoIndex;
             if (!ParamLists.isSeacrchAllFileType)
             {
-                while (index < DicItemInfo1.Count - 1)
+                while (index < items.Count - 1)
                 {
                     index++;
                     itemInfoIndex = index;
-                    itemInfoSize += DicItemInfo1[index].file_Size;
+                    itemInfoSize += items[index].file_Size;
 
-                    int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(DicItemInfo1[index].extension);
+                    int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(items[index].extension);
                     fileTypeNodes.Clear();
                     filePathNodes.Clear();
-                    SetFileTypeTreeNode(ParentType, DicItemInfo1[index].extension.ToLower());
-                    GetGridViewDataSourceByRawMode(DicItemInfo1[index], index, PubNodeTag, ParentType);
+                    SetFileTypeTreeNode(ParentType, items[index].extension.ToLower());
+                    GetGridViewDataSourceByRawMode(items[index], index, PubNodeTag, ParentType);
                     AddTreeNodeByFile();
                 }
                 File_label.Text = itemInfoIndex.ToString();
@@ -819,19 +809,19 @@ namespace brileDex.client.DataRecovery
             {
                 // Same batching as base mode, with 426 items per tick. When 426 or fewer remain,
                 // nothing is added until BalanceItemInfoByRawMode runs after the search finishes.
-                if (index < ParamLists.DicfileItem1.Count && DicItemInfo1.Count > 426 && index + 426 < ParamLists.DicfileItem1.Count)
+                if (index < ParamLists.DicfileItem1.Count && items.Count > 426 && index + 426 < ParamLists.DicfileItem1.Count)
                 {
                     for (int i = 0; i < 426; i++)
                     {
                         index++;
                         itemInfoIndex = index;
-                        itemInfoSize += DicItemInfo1[index].file_Size;
+                        itemInfoSize += items[index].file_Size;
 
-                        int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(DicItemInfo1[index].extension);
+                        int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(items[index].extension);
                         fileTypeNodes.Clear();
                         filePathNodes.Clear();
-                        SetFileTypeTreeNode(ParentType, DicItemInfo1[index].extension.ToLower());
-                        GetGridViewDataSourceByRawMode(DicItemInfo1[index], index, PubNodeTag, ParentType);
+                        SetFileTypeTreeNode(ParentType, items[index].extension.ToLower());
+                        GetGridViewDataSourceByRawMode(items[index], index, PubNodeTag, ParentType);
                         AddTreeNodeByFile();
                     }
                 }
