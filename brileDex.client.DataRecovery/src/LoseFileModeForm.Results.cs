@@ -43,7 +43,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    fileRootNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"];
+                    fileRootNode = MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"];
                 }
 
                 //如果没有创建这个结点则创建它
@@ -58,7 +58,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    fileRootChildNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Missing Path"];
+                    fileRootChildNode = MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Missing Path"];
                 }
 
                 GetGridViewDataSourceByBaseMode(fileItemInfo, 1, Index, PubNodeTag, fileParentExtensionId);
@@ -70,7 +70,7 @@ namespace brileDex.client.DataRecovery
 
             // A first segment equal to only the first character of the root text also counts as a
             // match, as in "C" against a root text beginning with "C".
-            if (NodePathList[0].ToString() != Path_Tree.Nodes[0].Text && NodePathList[0].ToString() != Path_Tree.Nodes[0].Text.Substring(0, 1))
+            if (NodePathList[0] != Path_Tree.Nodes[0].Text && NodePathList[0] != Path_Tree.Nodes[0].Text.Substring(0, 1))
             {
                 TreeNode fileRootNode = null;
                 TreeNode fileRootChildNode = null;
@@ -86,7 +86,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    fileRootNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"];
+                    fileRootNode = MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"];
                 }
 
                 //如果没有创建这个结点则创建它
@@ -102,7 +102,7 @@ namespace brileDex.client.DataRecovery
                 }
                 else
                 {
-                    fileRootChildNode = (TreeNode)MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Incomplete Path"];
+                    fileRootChildNode = MiddleForms.losefileForm.Path_Tree.Nodes[0].Nodes[MiddleForms.losefileForm.Path_Tree.Nodes[0].Text + "\\Invalid Path"].Nodes[fileRootNode.Name + "\\Incomplete Path"];
                 }
 
                 // Index 0 keeps the unrecognised first segment as a tree level, whereas the
@@ -212,15 +212,13 @@ namespace brileDex.client.DataRecovery
                 index += 1;
                 GetNodeIncomplete(Node, nodeText, index);
             }
-            // isAdd is a local, so this reset has no effect on later calls.
-            isAdd = true;
         }
 
         /// <summary>
         /// Builds one base-mode grid row and also files it in listSource under NodeTag for paged
         /// display. Type selects how FILESPATH is shown, from 1 to 3 as in LoadTreeNode.
         /// </summary>
-        private void GetGridViewDataSourceByBaseMode(Recovery_FileItemInfo itemInfo, int Type, int RecoveryFileCount, string NodeTag, int fileParentExtensionId)
+        private void GetGridViewDataSourceByBaseMode(Recovery_FileItemInfo itemInfo, int Type, int fileIndex, string NodeTag, int fileParentExtensionId)
         {
             rowFileInfo = dtBaseModeFileInfo.NewRow();
             rowFileInfo["FILESNAME"] = itemInfo.filename;
@@ -267,27 +265,27 @@ namespace brileDex.client.DataRecovery
             rowFileInfo["MODIFIEDTIME"] = ParamLists.returnfllYearMonthDay(itemInfo.modifytime.ToString());
             // FILEINDEX is taken to be the table's primary key. A repeated index is dropped here,
             // before the row joins listSource or the table.
-            if (dtBaseModeFileInfo.Rows.Find(RecoveryFileCount) != null)
+            if (dtBaseModeFileInfo.Rows.Find(fileIndex) != null)
             {
                 return;
             }
 
-            rowFileInfo["FILEINDEX"] = RecoveryFileCount;
+            rowFileInfo["FILEINDEX"] = fileIndex;
             rowFileInfo["FILEVISSIZE"] = itemInfo.file_Size;
             // The remove-and-add leaves the same list stored under the key.
             if (listSource.ContainsKey(NodeTag))
             {
-                List<DataRow> row = listSource[NodeTag];
-                row.Add(rowFileInfo);
+                List<DataRow> rows = listSource[NodeTag];
+                rows.Add(rowFileInfo);
                 listSource.Remove(NodeTag);
-                listSource.Add(NodeTag, row);
+                listSource.Add(NodeTag, rows);
             }
             else
             {
-                List<DataRow> row1 = new List<DataRow>();
-                row1.Add(rowFileInfo);
+                List<DataRow> rows = new List<DataRow>();
+                rows.Add(rowFileInfo);
                 listSource.Remove(NodeTag);
-                listSource.Add(NodeTag, row1);
+                listSource.Add(NodeTag, rows);
             }
             rowFileInfo["FILEFILTER"] = NodeTag;
             rowFileInfo["FILEPARENTEXTENSIONID"] = fileParentExtensionId;
@@ -300,7 +298,7 @@ namespace brileDex.client.DataRecovery
             // row is added exactly once.
             foreach (int i in ParamLists.ExtensionType.Keys)
             {
-                if (ParamLists.ExtensionType[i].ToString() == FileType)
+                if (ParamLists.ExtensionType[i] == FileType)
                 {
                     rowFileInfo["FILEEXTENSIONID"] = i;
                     isCheck = false;
@@ -332,34 +330,34 @@ namespace brileDex.client.DataRecovery
         /// Builds a RAW-mode row. Duplicate FILEINDEX values are skipped before the row is
         /// registered in listSource.
         /// </summary>
-        private void GetGridViewDataSourceByRawMode(Recovery_FileItemInfo itemInfo, int RecoveryFileCount, string NodeTag, int ParentNodeExtensionID)
+        private void GetGridViewDataSourceByRawMode(Recovery_FileItemInfo itemInfo, int fileIndex, string NodeTag, int ParentNodeExtensionID)
         {
             rowFileInfo = dtRAWModeFileInfo.NewRow();
             rowFileInfo["CHECK"] = true;
 
-            if (dtRAWModeFileInfo.Rows.Find(RecoveryFileCount) != null)
+            if (dtRAWModeFileInfo.Rows.Find(fileIndex) != null)
             {
                 return;
             }
 
-            rowFileInfo["FILEINDEX"] = RecoveryFileCount;
+            rowFileInfo["FILEINDEX"] = fileIndex;
             rowFileInfo["FILESNAME"] = itemInfo.filename;
             string RFileType = itemInfo.extension.ToLower();
             rowFileInfo["FILETYPENAME"] = RFileType;    //"文件类型"
             rowFileInfo["FILEPARENTTYPENAME"] = ParentNodeName;
             if (listSource.ContainsKey(NodeTag))
             {
-                List<DataRow> row = listSource[NodeTag];
-                row.Add(rowFileInfo);
+                List<DataRow> rows = listSource[NodeTag];
+                rows.Add(rowFileInfo);
                 listSource.Remove(NodeTag);
-                listSource.Add(NodeTag, row);
+                listSource.Add(NodeTag, rows);
             }
             else
             {
-                List<DataRow> row1 = new List<DataRow>();
-                row1.Add(rowFileInfo);
+                List<DataRow> rows = new List<DataRow>();
+                rows.Add(rowFileInfo);
                 listSource.Remove(NodeTag);
-                listSource.Add(NodeTag, row1);
+                listSource.Add(NodeTag, rows);
             }
 
             rowFileInfo["FILEFILTER"] = NodeTag;
@@ -378,7 +376,6 @@ namespace brileDex.client.DataRecovery
         /// </summary>
         private void SetFileTypeTreeNode(int parentType, string extension)        //扫描全盘通过文件类型分类
         {
-            int flag = 0;
             try
             {
                 string GroupName = ParamLists.GetFileGroupByFileType(parentType);
@@ -535,12 +532,10 @@ namespace brileDex.client.DataRecovery
                         fileTypeNodes.Add(FileParentNode.Nodes, FileChildNode);
                         ParamLists.DicSameTreeNodeCount.Add(FileChildNode, 1);      //添加段结点的数量为1
                     }
-                    checkFlag = true;
                 }
             }
             catch
             {
-                flag += 1;
             }           
         }
 
@@ -582,7 +577,7 @@ namespace brileDex.client.DataRecovery
                 {
                     if (fileTypeNodes[collection].Parent.Parent != null)
                     {
-                        fileTypeNodes[collection].ImageIndex = int.Parse(fileTypeNodes[collection].Parent.ImageIndex.ToString());
+                        fileTypeNodes[collection].ImageIndex = fileTypeNodes[collection].Parent.ImageIndex;
                     }
                     else
                     {
@@ -606,11 +601,11 @@ namespace brileDex.client.DataRecovery
         {
             int NodeTag = -1;
             string NodeText = Node.Text.ToLower();
-            foreach (int keys in ParamLists.ExtensionType.Keys)
+            foreach (int key in ParamLists.ExtensionType.Keys)
             {
-                if (ParamLists.ExtensionType[keys] == NodeText)
+                if (ParamLists.ExtensionType[key] == NodeText)
                 {
-                    NodeTag = keys;
+                    NodeTag = key;
                     break;
                 }
             }
