@@ -295,14 +295,7 @@ namespace brileDex.client.DataRecovery
 							{
 								savePath = "";
 								IntPtr pathPtr = IntPtr.Zero;
-								savePath = string.Concat(new object[]
-								{
-									this.SaveFilePath,
-									"\\",
-									row["FILEPARENTTYPENAME"],
-									"\\",
-									row["FILETYPENAME"]
-								});
+								savePath = this.SaveFilePath + "\\" + row["FILEPARENTTYPENAME"] + "\\" + row["FILETYPENAME"];
 								if (!Directory.Exists(savePath))
 								{
 									Directory.CreateDirectory(savePath);
@@ -317,9 +310,9 @@ namespace brileDex.client.DataRecovery
 									Thread.Sleep(10);
 								}
 							}
-							catch (Exception ex2)
+							catch (Exception ex)
 							{
-								MessageBox.Show("Filed to save,file name:\r\n" + savePath + "\r\nError info:" + ex2.Message);
+								MessageBox.Show("Filed to save,file name:\r\n" + savePath + "\r\nError info:" + ex.Message);
 							}
 						}
 					}
@@ -407,9 +400,9 @@ namespace brileDex.client.DataRecovery
 										image.Dispose();
 										Thread.Sleep(10);
 									}
-									catch (Exception ex3)
+									catch (Exception ex)
 									{
-										MessageBox.Show("Filed to save, error info:" + ex3.Message);
+										MessageBox.Show("Filed to save, error info:" + ex.Message);
 									}
 								}
 								break;
@@ -461,7 +454,7 @@ namespace brileDex.client.DataRecovery
 		{
 			// Runs on the UI thread, reading FileCount as the worker changes it: 3 of 12 rows
 			// gives 25.
-			double percent = this.FileCount / (double)this.fileTotalCount * 100.0;
+			double percent = this.FileCount / this.fileTotalCount * 100.0;
 			this.progressBar1.Value = Convert.ToInt32(percent);
 			this.FileCount_Label.Text = this.FileCount.ToString();
 			this.Progress_Label.Text = this.progressBar1.Value.ToString() + "%";
