@@ -19,7 +19,7 @@ namespace brileDex.client.DataRecovery
     {
         private Point mouseOffset;
         private bool isMouseDown = false;
-        IntPtr FormHand = IntPtr.Zero;
+        IntPtr FormHandle = IntPtr.Zero;
         private bool isClickBox = false;
         public static string DvepFilePath;
         private delegate void ReadDelegate();
@@ -50,7 +50,7 @@ namespace brileDex.client.DataRecovery
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            FormHand = this.Handle;
+            FormHandle = this.Handle;
             UpdateTitleMiddle();
             ReadDelegate rd = new ReadDelegate(CheckForUpdate);
             rd.BeginInvoke(null, null);
@@ -81,28 +81,28 @@ namespace brileDex.client.DataRecovery
 
                 // Start update
                 string strFile = Application.StartupPath + "\\DRM.Update.exe";
-                APIWin32.ShellExecute(FormHand, "open", strFile, ParamLists.objProduct.Upgrade_URL, null, 1);
+                APIWin32.ShellExecute(FormHandle, "open", strFile, ParamLists.objProduct.Upgrade_URL, null, 1);
             }
         }
 
         private void Base_Button_Click(object sender, EventArgs e)
         {
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.BASE_MODE);
-            frmchoosed.objMainForm = this;
+            ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.BASE_MODE);
+            chooseDrive.objMainForm = this;
             ParamLists.ProjectFilePath = "";
             ParamLists.isSeacrchAllFileType = true;
             this.Hide();
-            frmchoosed.Show();
+            chooseDrive.Show();
         }
 
         private void Row_Button_Click(object sender, EventArgs e)
         {
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.RAW_MODE);
-            frmchoosed.objMainForm = this;
+            ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.RAW_MODE);
+            chooseDrive.objMainForm = this;
             ParamLists.ProjectFilePath = "";
             ParamLists.isSeacrchAllFileType = true;
             this.Hide();
-            frmchoosed.Show();
+            chooseDrive.Show();
         }
 
         private void ITunes_Button_Click(object sender, EventArgs e)
@@ -110,12 +110,12 @@ namespace brileDex.client.DataRecovery
             if (ParamLists.DicCheckFilterNode.Count > 0)
                 ParamLists.DicCheckFilterNode.Clear();
 
-            ChooseDrive frmchoosed = new ChooseDrive(SeachMode_Enum.ITUNES_MODE);
-            frmchoosed.objMainForm = this;
+            ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.ITUNES_MODE);
+            chooseDrive.objMainForm = this;
             ParamLists.isSeacrchAllFileType = true;
             ParamLists.ProjectFilePath = "";
             this.Hide();
-            frmchoosed.Show();
+            chooseDrive.Show();
         }
 
         private void MainForm_MouseMove(object sender, MouseEventArgs e)
@@ -184,8 +184,8 @@ namespace brileDex.client.DataRecovery
 
 
                 MiddleForms.losefileForm = new LoseFileModeForm();
-                ChooseDrive chosefrmB = new ChooseDrive();
-                chosefrmB.objMainForm = this;
+                ChooseDrive chooseDrive = new ChooseDrive();
+                chooseDrive.objMainForm = this;
 
                 MiddleForms.losefileForm.diskPartIndex = type;
                 ParamLists.checkSearchFileIsFinished = false;
@@ -194,7 +194,7 @@ namespace brileDex.client.DataRecovery
                 if (result == 99)
                 {
                     MiddleForms.losefileForm.searchType = SeachMode_Enum.BASE_MODE;
-                    MiddleForms.losefileForm.objChooseDrive = chosefrmB;
+                    MiddleForms.losefileForm.objChooseDrive = chooseDrive;
 
                     int iCount = NativeMethods.doremisDrcoveryGetDiskPartCount(0);
                     for (int i = 0; i < iCount; i++)
@@ -214,7 +214,7 @@ namespace brileDex.client.DataRecovery
                 else
                 {
                     MiddleForms.losefileForm.searchType = SeachMode_Enum.RAW_MODE;
-                    MiddleForms.losefileForm.objChooseDrive = chosefrmB;
+                    MiddleForms.losefileForm.objChooseDrive = chooseDrive;
                     int adiscount = NativeMethods.doremisDrcoverySearchDisk();
                     for (int i = 0; i < adiscount; i++)
                     {
@@ -320,7 +320,7 @@ namespace brileDex.client.DataRecovery
                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {
                         string strFile = Application.StartupPath + "\\DRM.Update.exe";
-                        APIWin32.ShellExecute(FormHand, "open", strFile, ParamLists.objProduct.Upgrade_URL, null, 1);
+                        APIWin32.ShellExecute(FormHandle, "open", strFile, ParamLists.objProduct.Upgrade_URL, null, 1);
                         break;
                     }
                 }
