@@ -21,7 +21,7 @@ namespace DataRecovery.Tests
         public void AScanByPathListsEveryFileInTheGridAndTrees()
         {
             ScanUtil.MakeDisks();
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             DataTable files = ScanUtil.Files(form);
             CollectionAssert.AreEquivalent(new[] { "beach.jpg", "logo.png", "readme.txt", "report.pdf", "archive.zip", "data.bin" }, Names(files));
@@ -38,7 +38,7 @@ namespace DataRecovery.Tests
         public void AFullScanGroupsTheFilesByType()
         {
             string disks = ScanUtil.MakeDisks();
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.RAW_MODE, 0);
             DataTable files = ScanUtil.Files(form);
             CollectionAssert.AreEquivalent(new[] { "beach.jpg", "logo.png", "readme.txt", "report.pdf", "archive.zip", "data.bin" }, Names(files));
@@ -57,7 +57,7 @@ namespace DataRecovery.Tests
         public void LeavingReportsAFailedSaveAndTheNextScanKeepsEachTypeApart()
         {
             ScanUtil.MakeDisks();
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             ProgramUtil.AnswerMessages("No");
             TestUtil.Call(ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 1), "Home_Button_Click", null, System.EventArgs.Empty);
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 1);
@@ -76,7 +76,7 @@ namespace DataRecovery.Tests
         {
             ScanUtil.MakeDisks();
             ProgramUtil.LoadSettings();
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             ParamLists.DicCheckFilterNode.Clear();
             using (ChooseFileType filter = new ChooseFileType())
             {
@@ -89,7 +89,7 @@ namespace DataRecovery.Tests
                 Assert.IsTrue(image.Checked && image.Nodes.Cast<TreeNode>().All(n => n.Checked));
                 TestUtil.Call(filter, "OK_Button_Click", null, System.EventArgs.Empty);
             }
-            Assert.IsFalse(ParamLists.isSeacrchAllFileType);
+            Assert.IsFalse(ParamLists.isSearchAllFileType);
             CollectionAssert.AreEquivalent(new[] { "jpg", "jpeg", "png", "gif", "bmp", "tif", "zip", "rar", "7z", "gz", "tar" }, ParamLists.DicCheckFilterFileExtension.Values);
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             CollectionAssert.AreEquivalent(new[] { "beach.jpg", "logo.png", "archive.zip" }, Names(ScanUtil.Files(form)));
@@ -102,7 +102,7 @@ namespace DataRecovery.Tests
                 recovery.ShowDialog();
             }
             Assert.AreEqual(5000, new FileInfo(Path.Combine(folder, "archive.zip")).Length);
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             ParamLists.DicCheckFilterNode.Clear();
         }
 
@@ -110,7 +110,7 @@ namespace DataRecovery.Tests
         public void FileTypePagesOpenEveryNodeCountFiles()
         {
             ScanUtil.MakeDisks();
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             int pageSize = ParamLists.NodeCount;
             ParamLists.NodeCount = 3;
@@ -140,7 +140,7 @@ namespace DataRecovery.Tests
             string disks = ScanUtil.MakeDisks();
             Directory.CreateDirectory(Path.Combine(disks, "disk0", "C", "Docs", "Lost"));
             File.WriteAllText(Path.Combine(disks, "disk0", "C", "Docs", "Lost", "found.txt"), "found");
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             string[] paths = { "", "Lost\\", "", "Lost\\Deep\\" };
             for (int i = 0; i < paths.Length; i++)
@@ -176,7 +176,7 @@ namespace DataRecovery.Tests
             {
                 big.SetLength(20971521);
             }
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             LoseFileModeForm form = ScanUtil.Scan(SeachMode_Enum.BASE_MODE, 0);
             DataGridView grid = TestUtil.Field<DataGridView>(form, "BaseMode_View");
             Control error = TestUtil.Field<Control>(form, "ShowError_Label");

@@ -85,8 +85,8 @@ namespace PublicUntility
             // so the text is not always eight characters long.
             string realHour = hour < 10 ? "0" + hour : hour.ToString();
             string realMinute = minute < 10 ? "0" + minute : minute.ToString();
-            string readSecond = second < 10 ? "0" + second : second.ToString();
-            return realHour + ":" + realMinute + ":" + readSecond;
+            string realSecond = second < 10 ? "0" + second : second.ToString();
+            return realHour + ":" + realMinute + ":" + realSecond;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace PublicUntility
         /// </summary>
         /// <param name="theSecond"></param>
         /// <returns></returns>
-        public static string returnfllYearMonthDay(string theSecond)
+        public static string returnFullYearMonthDay(string theSecond)
         {
             try
             {
@@ -378,8 +378,7 @@ namespace PublicUntility
                 Byte[] byteName = PtrToByteArray(ptr);
                 // The native string is treated as zero-terminated UTF-8. A null pointer gives an
                 // empty string.
-                string byteNames = Encoding.UTF8.GetString(byteName);
-                return byteNames;
+                return Encoding.UTF8.GetString(byteName);
             }
             else
                 return "";
@@ -764,7 +763,7 @@ namespace PublicUntility
         public static string KeyName_Regname = "regname";
         public static string KeyName_License = "License";
         public static string ProjectFilePath = "";
-        public static bool isSeacrchAllFileType = true;
+        public static bool isSearchAllFileType = true;
         public static string ExportFileName = "";
         public static string RecoveryPath = "";
         public static bool isSaveScan = false;
@@ -775,7 +774,7 @@ namespace PublicUntility
         public static double totalSize = 0;
         public static Thread threadUse = null;
         public static Thread threadCreateTreeNode2 = null;
-        public static Dictionary<int, Recovery_FileItemInfo> DicfileItem1 = new Dictionary<int, Recovery_FileItemInfo>();
+        public static Dictionary<int, Recovery_FileItemInfo> DicFileItem = new Dictionary<int, Recovery_FileItemInfo>();
         public static Dictionary<TreeNode, string> DicModifyNodeText = new Dictionary<TreeNode, string>();
         public static Dictionary<int, TreeNode> DicModifyNodeTextIndex = new Dictionary<int, TreeNode>();
         public static Dictionary<int, string> DicCheckFilterFileExtension = new Dictionary<int, string>();

@@ -293,7 +293,7 @@ namespace brileDex.client.DataRecovery
                     NativeMethods.doremisDrcoveryGetSupportFileInfo(option, i);
                     string extension = ((Recovery_Filterfileoption)Marshal.PtrToStructure(option, typeof(Recovery_Filterfileoption))).extension;
                     Marshal.FreeHGlobal(option);
-                    NativeMethods.doremisDrcoverySetSupportFileFilter(ParamLists.isSeacrchAllFileType || ParamLists.DicCheckFilterFileExtension.ContainsValue(extension) ? 1 : 0, i);
+                    NativeMethods.doremisDrcoverySetSupportFileFilter(ParamLists.isSearchAllFileType || ParamLists.DicCheckFilterFileExtension.ContainsValue(extension) ? 1 : 0, i);
                 }
                 nret = NativeMethods.doremisDrcoverySearchStart(diskPartIndex, SearchType == SeachMode_Enum.RAW_MODE ? (int)Drive_Tree.SelectedNode.Tag : 0);
 

@@ -191,14 +191,14 @@ namespace brileDex.client.DataRecovery
                 }
             }
             // When every child is checked, nothing is stored per type; the saved lists are cleared
-            // and isSeacrchAllFileType is set instead. On reopening, an empty DicCheckFilterNode
+            // and isSearchAllFileType is set instead. On reopening, an empty DicCheckFilterNode
             // leaves every node in the state the tree first gives it.
             if (selectFileCount == sumFileCount)//表面恢复所有格式进行查找
             {
                 dicCheck.Clear();
                 PublicUntility.ParamLists.DicCheckFilterFileExtension.Clear();
                 PublicUntility.ParamLists.DicCheckFilterNode.Clear();
-                PublicUntility.ParamLists.isSeacrchAllFileType = true;
+                PublicUntility.ParamLists.isSearchAllFileType = true;
             }
             else
             {
@@ -225,7 +225,7 @@ namespace brileDex.client.DataRecovery
                     }
                     PublicUntility.ParamLists.DicCheckFilterFileExtension = dicCheck;
                     PublicUntility.ParamLists.DicCheckFilterNode = dicUnSelect;
-                    PublicUntility.ParamLists.isSeacrchAllFileType = false;
+                    PublicUntility.ParamLists.isSearchAllFileType = false;
                 }
             }
             // OK and Cancel both set this flag first; without it, FormClosing would take this as a

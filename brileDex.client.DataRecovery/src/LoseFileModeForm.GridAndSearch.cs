@@ -84,7 +84,7 @@ namespace brileDex.client.DataRecovery
                 // found items. It is held at 99 until that ratio reaches 0.99. For example, 500 of
                 // 1000 items loaded shows 99, and 995 of 1000 shows 99. A search that found nothing
                 // has loaded all of it.
-                double loaded = ParamLists.DicfileItem1.Count == 0 ? 1 : (double)itemInfoIndex / ParamLists.DicfileItem1.Count;
+                double loaded = ParamLists.DicFileItem.Count == 0 ? 1 : (double)itemInfoIndex / ParamLists.DicFileItem.Count;
                 if (loaded < 0.99)
                 {
                     progressBar1.Value = 99;
@@ -117,7 +117,7 @@ namespace brileDex.client.DataRecovery
                 if (!isSearchFinish)
                 {
                     //add file info to datatable for basemode                        
-                    Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicfileItem1;
+                    Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicFileItem;
 
                     // The search thread adds to this dictionary meanwhile, so it is read under its lock.
                     lock (Dic)
@@ -148,7 +148,7 @@ namespace brileDex.client.DataRecovery
                 BaseMode_Tick.Enabled = false;
                 if (!isSearchFinish)
                 {
-                    Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicfileItem1;
+                    Dictionary<int, Recovery_FileItemInfo> Dic = ParamLists.DicFileItem;
                     lock (Dic)
                     {
                         LoadRawModeItemInfo(Dic);
@@ -663,7 +663,7 @@ namespace brileDex.client.DataRecovery
             // read is at key 1.
             ParamLists.FileCount = 1;
             fileCount = 1;
-            ParamLists.DicfileItem1 = new Dictionary<int, Recovery_FileItemInfo>();
+            ParamLists.DicFileItem = new Dictionary<int, Recovery_FileItemInfo>();
             Recovery_FileItemInfo itemInfo = new Recovery_FileItemInfo();
             IntPtr ptr = IntPtr.Zero;
             while (CanLoop)
@@ -685,14 +685,14 @@ namespace brileDex.client.DataRecovery
                         // follow the native index. When filtering, keys come from
                         // ParamLists.FileCount, which only advances on a match, so the keys stay
                         // dense even though fileCount skips entries.
-                        if (ParamLists.isSeacrchAllFileType)
+                        if (ParamLists.isSearchAllFileType)
                         {
                             ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
 
                             ParamLists.FileCount = fileCount + 1;
-                            lock (ParamLists.DicfileItem1)
+                            lock (ParamLists.DicFileItem)
                             {
-                                ParamLists.DicfileItem1.Add(fileCount, itemInfo);
+                                ParamLists.DicFileItem.Add(fileCount, itemInfo);
                             }
                             fileCount++;
                         }
@@ -702,9 +702,9 @@ namespace brileDex.client.DataRecovery
                             {
                                 ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(itemInfo.extension);
 
-                                lock (ParamLists.DicfileItem1)
+                                lock (ParamLists.DicFileItem)
                                 {
-                                    ParamLists.DicfileItem1.Add(ParamLists.FileCount, itemInfo);
+                                    ParamLists.DicFileItem.Add(ParamLists.FileCount, itemInfo);
                                 }
                                 ParamLists.FileCount += 1;
                             }
@@ -714,9 +714,9 @@ namespace brileDex.client.DataRecovery
                     #endregion
                 }
                 // 跳出循环
-                if (status == ffPlayer.NativeConstants.RECOVERY_STATUS_STOP && itemInfoIndex >= ParamLists.DicfileItem1.Count - 1000)
+                if (status == ffPlayer.NativeConstants.RECOVERY_STATUS_STOP && itemInfoIndex >= ParamLists.DicFileItem.Count - 1000)
                 {
-                    if (itemInfoIndex >= ParamLists.DicfileItem1.Count)
+                    if (itemInfoIndex >= ParamLists.DicFileItem.Count)
                     {
                         GetFileFinished();
                     }
@@ -738,7 +738,7 @@ namespace brileDex.client.DataRecovery
         {
             Dictionary<int, Recovery_FileItemInfo> items = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
             int index = itemInfoIndex;
-            if (!ParamLists.isSeacrchAllFileType)
+            if (!ParamLists.isSearchAllFileType)
             {
                 while (index < items.Count - 1)
                 {
@@ -756,7 +756,7 @@ namespace brileDex.client.DataRecovery
             }
             else
             {
-                if (index < ParamLists.DicfileItem1.Count && items.Count > 417 && index + 417 < ParamLists.DicfileItem1.Count)
+                if (index < ParamLists.DicFileItem.Count && items.Count > 417 && index + 417 < ParamLists.DicFileItem.Count)
                 {
                     BaseMode_Tick.Enabled = true;
                     try
@@ -788,7 +788,7 @@ namespace brileDex.client.DataRecovery
         {
             Dictionary<int, Recovery_FileItemInfo> items = (Dictionary<int, Recovery_FileItemInfo>)DicItemInfo;
             int index = itemInfoIndex;
-            if (!ParamLists.isSeacrchAllFileType)
+            if (!ParamLists.isSearchAllFileType)
             {
                 while (index < items.Count - 1)
                 {
@@ -809,7 +809,7 @@ namespace brileDex.client.DataRecovery
             {
                 // Same batching as base mode, with 426 items per tick. When 426 or fewer remain,
                 // nothing is added until BalanceItemInfoByRawMode runs after the search finishes.
-                if (index < ParamLists.DicfileItem1.Count && items.Count > 426 && index + 426 < ParamLists.DicfileItem1.Count)
+                if (index < ParamLists.DicFileItem.Count && items.Count > 426 && index + 426 < ParamLists.DicFileItem.Count)
                 {
                     for (int i = 0; i < 426; i++)
                     {
@@ -832,17 +832,17 @@ namespace brileDex.client.DataRecovery
         {
             int index = (int)o;
             // Loads every remaining key, up to and including the last one.
-            while (index <= ParamLists.DicfileItem1.Count)
+            while (index <= ParamLists.DicFileItem.Count)
             {
-                int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicfileItem1[index].extension);
+                int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicFileItem[index].extension);
                 fileTypeNodes.Clear();
                 filePathNodes.Clear();
-                SetFileTypeTreeNode(ParentType, ParamLists.DicfileItem1[index].extension.ToLower());
-                LoadTreeNode(ParamLists.DicfileItem1[index], index, ParentType);
+                SetFileTypeTreeNode(ParentType, ParamLists.DicFileItem[index].extension.ToLower());
+                LoadTreeNode(ParamLists.DicFileItem[index], index, ParentType);
                 AddTreeNodeByFile();
 
                 itemInfoIndex = index;
-                itemInfoSize += ParamLists.DicfileItem1[index].file_Size;
+                itemInfoSize += ParamLists.DicFileItem[index].file_Size;
                 index++;
             }
             GetFileFinished();
@@ -850,16 +850,16 @@ namespace brileDex.client.DataRecovery
         private void BalanceItemInfoByRawMode(object o)
         {
             int index = (int)o;
-            while (index <= ParamLists.DicfileItem1.Count)
+            while (index <= ParamLists.DicFileItem.Count)
             {
-                int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicfileItem1[index].extension);
+                int ParentType = ffPlayer.NativeMethods.doremisDrcoveryGetFileGrounpType(ParamLists.DicFileItem[index].extension);
                 fileTypeNodes.Clear();
                 filePathNodes.Clear();
-                SetFileTypeTreeNode(ParentType, ParamLists.DicfileItem1[index].extension.ToLower());
-                GetGridViewDataSourceByRawMode(ParamLists.DicfileItem1[index], index, PubNodeTag, ParentType);
+                SetFileTypeTreeNode(ParentType, ParamLists.DicFileItem[index].extension.ToLower());
+                GetGridViewDataSourceByRawMode(ParamLists.DicFileItem[index], index, PubNodeTag, ParentType);
                 AddTreeNodeByFile();
                 itemInfoIndex = index;
-                itemInfoSize += ParamLists.DicfileItem1[index].file_Size;
+                itemInfoSize += ParamLists.DicFileItem[index].file_Size;
                 index++;
             }
             GetFileFinished();

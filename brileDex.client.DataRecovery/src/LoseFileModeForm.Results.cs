@@ -261,8 +261,8 @@ namespace brileDex.client.DataRecovery
 
             rowFileInfo["FILESIZE"] = ParamLists.GetDisksizeString((long)itemInfo.file_Size);
             rowFileInfo["FILEFACTSIZE"] = itemInfo.file_Size;
-            rowFileInfo["CREATETIME"] = ParamLists.returnfllYearMonthDay(itemInfo.createtime.ToString());
-            rowFileInfo["MODIFIEDTIME"] = ParamLists.returnfllYearMonthDay(itemInfo.modifytime.ToString());
+            rowFileInfo["CREATETIME"] = ParamLists.returnFullYearMonthDay(itemInfo.createtime.ToString());
+            rowFileInfo["MODIFIEDTIME"] = ParamLists.returnFullYearMonthDay(itemInfo.modifytime.ToString());
             // FILEINDEX is taken to be the table's primary key. A repeated index is dropped here,
             // before the row joins listSource or the table.
             if (dtBaseModeFileInfo.Rows.Find(fileIndex) != null)

@@ -90,7 +90,7 @@ namespace brileDex.client.DataRecovery
             ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.BASE_MODE);
             chooseDrive.objMainForm = this;
             ParamLists.ProjectFilePath = "";
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             this.Hide();
             chooseDrive.Show();
         }
@@ -100,7 +100,7 @@ namespace brileDex.client.DataRecovery
             ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.RAW_MODE);
             chooseDrive.objMainForm = this;
             ParamLists.ProjectFilePath = "";
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             this.Hide();
             chooseDrive.Show();
         }
@@ -112,7 +112,7 @@ namespace brileDex.client.DataRecovery
 
             ChooseDrive chooseDrive = new ChooseDrive(SeachMode_Enum.ITUNES_MODE);
             chooseDrive.objMainForm = this;
-            ParamLists.isSeacrchAllFileType = true;
+            ParamLists.isSearchAllFileType = true;
             ParamLists.ProjectFilePath = "";
             this.Hide();
             chooseDrive.Show();
