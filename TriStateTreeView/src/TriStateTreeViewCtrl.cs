@@ -76,7 +76,7 @@ namespace TriStateTreeView
         public TreeNode AddTreeNode(TreeNodeCollection nodes, TreeNode node, bool check)
         {
             nodes.Add(node);
-            SetNodeSatate(node, check ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+            SetNodeState(node, check ? CheckBoxState.Checked : CheckBoxState.UnChecked);
             return node;
         }
 
@@ -89,7 +89,7 @@ namespace TriStateTreeView
         /// <summary>
         /// Sets one node's state and its check box.
         /// </summary>
-        public void SetNodeSatate(TreeNode node, CheckBoxState state)
+        public void SetNodeState(TreeNode node, CheckBoxState state)
         {
             _NodeStateDict[node] = state;
             if (node.Checked != (state == CheckBoxState.Checked))
@@ -105,12 +105,12 @@ namespace TriStateTreeView
         public void SetTreeNodeCheckBoxChecked(TreeNode node, CheckBoxState state)
         {
             SetSubTreeState(node, state);
-            SetTreeNodeSatate(node, state);
+            SetTreeNodeState(node, state);
         }
 
         private void SetSubTreeState(TreeNode node, CheckBoxState state)
         {
-            SetNodeSatate(node, state);
+            SetNodeState(node, state);
             if (state != CheckBoxState.UNDIFINETD)
             {
                 foreach (TreeNode child in node.Nodes)
@@ -123,7 +123,7 @@ namespace TriStateTreeView
         /// <summary>
         /// Brings each parent of node to checked, unchecked or intermediate from its children.
         /// </summary>
-        public void SetTreeNodeSatate(TreeNode node, CheckBoxState state)
+        public void SetTreeNodeState(TreeNode node, CheckBoxState state)
         {
             for (TreeNode parent = node.Parent; parent != null; parent = parent.Parent)
             {
@@ -136,7 +136,7 @@ namespace TriStateTreeView
                         parentState = CheckBoxState.UNDIFINETD;
                     }
                 }
-                SetNodeSatate(parent, parentState);
+                SetNodeState(parent, parentState);
             }
         }
 

@@ -113,7 +113,7 @@ namespace brileDex.client.DataRecovery
                         {
                             // The state is set to Checked before unchecking, so
                             // SetTreeNodeCheckBoxChecked has a change to apply to the node.
-                            FilterFile_TreeView.SetNodeSatate(node, CheckBoxState.Checked);
+                            FilterFile_TreeView.SetNodeState(node, CheckBoxState.Checked);
                             FilterFile_TreeView.SetTreeNodeCheckBoxChecked(node, CheckBoxState.UnChecked);
                             break;
                         }

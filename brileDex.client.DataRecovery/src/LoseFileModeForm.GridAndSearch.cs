@@ -35,7 +35,7 @@ namespace brileDex.client.DataRecovery
                 // pushed further up the tree.
                 if (node.Parent.Nodes.Count == 1)
                 {
-                    FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     SetParentandBrotherNodeState(node.Parent);
                 }
                 else
@@ -53,11 +53,11 @@ namespace brileDex.client.DataRecovery
                     // higher ancestors.
                     if (count == node.Parent.Nodes.Count || count == 0)
                     {
-                        FileType_Tree.SetNodeSatate(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(node.Parent, node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
                     else
                     {
-                        FileType_Tree.SetNodeSatate(node.Parent, CheckBoxState.UNDIFINETD);
+                        FileType_Tree.SetNodeState(node.Parent, CheckBoxState.UNDIFINETD);
                     }
                 }
             }
@@ -538,12 +538,12 @@ namespace brileDex.client.DataRecovery
                 if (FileType_Tree.Visible)
                 {
                     FileType_Tree.SelectedNode.Checked = CheckFile;
-                    FileType_Tree.SetNodeSatate(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 else
                 {
-                    Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    Path_Tree.SetNodeState(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     Path_Tree.SelectedNode.Checked = CheckFile;
                     Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckFile ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
@@ -618,12 +618,12 @@ namespace brileDex.client.DataRecovery
                 {
                     if (Path_Tree.Visible)
                     {
-                        Path_Tree.SetNodeSatate(Path_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
+                        Path_Tree.SetNodeState(Path_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
                         Path_Tree.SetTreeNodeCheckBoxChecked(Path_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
                     }
                     else
                     {
-                        FileType_Tree.SetNodeSatate(FileType_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
+                        FileType_Tree.SetNodeState(FileType_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
                         FileType_Tree.SetTreeNodeCheckBoxChecked(FileType_Tree.SelectedNode, CheckBoxState.UNDIFINETD);
                     }
                 }

@@ -371,7 +371,7 @@ namespace brileDex.client.DataRecovery
             }
 
             // Rebinding after the loop makes the grid pick up the changed FILEISPATH values.
-            this.Path_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+            this.Path_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
             this.BaseMode_View.DataSource = dtBaseModeFileInfo.DefaultView;
         }
 
@@ -622,7 +622,7 @@ namespace brileDex.client.DataRecovery
 
                                 // Descendant nodes are set to match the clicked node, up to two
                                 // levels down.
-                                FileType_Tree.SetNodeSatate(tn, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                                FileType_Tree.SetNodeState(tn, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                             }
                         }
                         else if (listSource.ContainsKey(tree.Name))
@@ -634,9 +634,9 @@ namespace brileDex.client.DataRecovery
                                 drFileInfo["FILEISFILETYPE"] = e.Node.Checked;
                             }
                         }
-                        FileType_Tree.SetNodeSatate(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                        FileType_Tree.SetNodeState(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     }
-                    FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
                 else
                 {
@@ -653,8 +653,8 @@ namespace brileDex.client.DataRecovery
                     // become checked, unchecked or intermediate.
                     SetParentandBrotherNodeState(e.Node);
 
-                    FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                    FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetTreeNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 }
 
                 // Rebinding refreshes the grid so the new check values appear.
@@ -668,7 +668,7 @@ namespace brileDex.client.DataRecovery
             {
                 foreach (TreeNode tree in e.Node.Nodes)
                 {
-                    FileType_Tree.SetNodeSatate(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                    FileType_Tree.SetNodeState(tree, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                     if (tree.Nodes.Count > 0)
                     {
                         foreach (TreeNode tn in tree.Nodes)
@@ -683,7 +683,7 @@ namespace brileDex.client.DataRecovery
                                 }
                             }
 
-                            FileType_Tree.SetNodeSatate(tn, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                            FileType_Tree.SetNodeState(tn, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                         }
                         continue;
                     }
@@ -697,7 +697,7 @@ namespace brileDex.client.DataRecovery
                         }
                     }
                 }
-                FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
             }
             else
             {
@@ -710,8 +710,8 @@ namespace brileDex.client.DataRecovery
                         drFileInfo["CHECK"] = e.Node.Checked;
                     }
                 }
-                FileType_Tree.SetNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
-                FileType_Tree.SetTreeNodeSatate(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                FileType_Tree.SetNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
+                FileType_Tree.SetTreeNodeState(e.Node, e.Node.Checked ? CheckBoxState.Checked : CheckBoxState.UnChecked);
                 SetParentandBrotherNodeState(e.Node);
             }
             // Rebinding refreshes the RAW grid so the new CHECK values appear.
