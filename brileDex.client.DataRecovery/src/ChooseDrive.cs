@@ -96,7 +96,7 @@ namespace brileDex.client.DataRecovery
                         // the trailing padding, so the Tag holds only the visible characters.
                         foreach (char c in info.BackupPathchar)
                         {
-                            if (c.ToString() != "\0")
+                            if (c != '\0')
                             {
                                 strBack.Append(c);
                             }
@@ -154,7 +154,6 @@ namespace brileDex.client.DataRecovery
                                 Recoverty_Disk_Partition_Info info = (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(ip, typeof(Recoverty_Disk_Partition_Info));
 
                                 string diskInfoStr = ParamLists.GetDisksizeString((long)info.partTotalSize);
-                                string partitionInfoStr = ParamLists.GetFileSizeString((long)info.partFreeSize);
                                 diskTreeText.Append(info.partName);
                                 diskTreeText.Append("[");
                                 diskTreeText.Append(info.fsName);
@@ -188,7 +187,6 @@ namespace brileDex.client.DataRecovery
                             Recoverty_Disk_Partition_Info info = (Recoverty_Disk_Partition_Info)Marshal.PtrToStructure(ip, typeof(Recoverty_Disk_Partition_Info));
 
                             string diskInfoStr = ParamLists.GetDisksizeString((long)info.partTotalSize);
-                            string partitionInfoStr = ParamLists.GetFileSizeString((long)info.partFreeSize);
                             // Remove(2) keeps only the first two characters, for example "C:" from
                             // a longer name. This throws if partName is shorter than two
                             // characters, and the catch below then stops the whole listing.
@@ -376,8 +374,7 @@ namespace brileDex.client.DataRecovery
                 return;
             }
             //自定义必要参数
-            LinearGradientMode LinearMode = new LinearGradientMode();
-            LinearMode = LinearGradientMode.Vertical;
+            LinearGradientMode LinearMode = LinearGradientMode.Vertical;
             //获取当前Node的边框信息
             Rectangle NodeBounds = e.Bounds;
             //以边框的长宽构建渐变画刷
