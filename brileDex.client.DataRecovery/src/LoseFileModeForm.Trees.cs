@@ -73,7 +73,7 @@ namespace brileDex.client.DataRecovery
             FileType_Tree.Visible = true;
             // Clearing this lets the next Path_Tree_NodeMouseClick refilter even if the same path
             // node is clicked again.
-            SelectNodeText = "";
+            SelectNodeName = "";
             if (FileType_Tree.SelectedNode != null)
             {
                 // Replays a left click on the already selected node so the grid shows that node's
@@ -392,8 +392,8 @@ namespace brileDex.client.DataRecovery
             // A repeated click on the same node returns without refiltering. The selection, icon
             // and rowIndex are not updated either. Nodes are told apart by Name, the full path,
             // as folders of one name may sit under different parents.
-            if (SelectNodeText == e.Node.Name) return;
-            SelectNodeText = e.Node.Name;
+            if (SelectNodeName == e.Node.Name) return;
+            SelectNodeName = e.Node.Name;
             if (e.Node.Name != null)
             {
 

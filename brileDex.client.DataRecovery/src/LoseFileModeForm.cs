@@ -29,7 +29,7 @@ namespace brileDex.client.DataRecovery
 
 		private bool CanLoop = true;
 
-		private string SelectNodeText = "";
+		private string SelectNodeName = "";
 
 		private int rowIndex = -1;
 
